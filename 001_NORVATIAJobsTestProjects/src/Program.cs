@@ -1,0 +1,18 @@
+using NORVATIA.Jobs.Print.LORLENEX;
+using NORVATIA.Jobs.Services.Common;
+
+
+namespace NORVATIA.Jobs.TestProjects {
+    /// <summary>
+    /// Harness runs one job pass directly, without installing or scheduling the service.
+    /// </summary>
+    class Program {
+
+        static void Main(string[] args) {
+            // Cast to ServiceJobProvider selects its ExcuteJobCommand for one pass.
+            PrintServiceLORLENEX prjob = new PrintServiceLORLENEX();
+            ((ServiceJobProvider)prjob).ExcuteJobCommand();
+        }
+    }
+
+}

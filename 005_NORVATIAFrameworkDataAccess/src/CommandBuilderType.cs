@@ -1,0 +1,9 @@
+namespace NORVATIA.Framework.DataAccess
+{
+    internal enum CommandBuilderType
+    {
+        Insert,
+        Update,
+        Delete
+    }
+}

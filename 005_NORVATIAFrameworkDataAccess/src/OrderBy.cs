@@ -1,0 +1,8 @@
+namespace NORVATIA.Framework.DataAccess
+{
+    public enum OrderBy
+    {
+        DESC,
+        ESC
+    }
+}
