@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Builds and runs one example program, examples/<name>, under Mono: scripts/example.sh <name>
+set -euo pipefail
+cd "$(dirname "$0")/.."
+scripts/setup.sh
+dotnet build "examples/$1" -nologo -v q
+cd "examples/$1/bin/Debug"
+mono ./*.exe
