@@ -281,7 +281,7 @@ namespace com.obvolor.cusdeci.common.config
                 }
                 else
                 {
-                    docNode["Value"].FirstChild.Value = strValue;
+                    docNode["Value"].InnerText = strValue;
                     // Type is overwritten too, so a key that held byte[] becomes string.
                     docNode["Type"].FirstChild.Value = "string";
                 }
@@ -339,7 +339,7 @@ namespace com.obvolor.cusdeci.common.config
                 }
                 else
                 {
-                    docNode["Value"].FirstChild.Value = strValue;
+                    docNode["Value"].InnerText = strValue;
                     docNode["Type"].FirstChild.Value = "byte[]";
                 }
                 m_bHaveChanged = true;

@@ -6,7 +6,7 @@ namespace com.obvolor.cusdeci.common.datatype
     /// 此类为经常使用的类型通过程序进行校验时提供了类似正则表达式的方式进行
     /// 编写 数字：^[0-9]*$  例:"1,2...""
     /// 数字：^\d*$  （包括1前面的零）
-    /// 小数: ^\d*[0-9](|.\d*[0-9]|,\d*[0-9])?$  例："1234.465"
+    /// 小数: ^\d*[0-9](|\.\d*[0-9]|,\d*[0-9])?$  例："1234.465"
     /// 数字+字母：^[0-9a-zA-Z]*$
     /// 字符串：^.*$
     /// </summary>
@@ -19,7 +19,7 @@ namespace com.obvolor.cusdeci.common.datatype
         /// digitregex. Both accept "".
         /// </summary>
         public static readonly Regex numregex = new Regex(@"^\d*$");
-        public static readonly Regex realregex = new Regex("^\\d*[0-9](|.\\d*[0-9]|,\\d*[0-9])?$");
+        public static readonly Regex realregex = new Regex("^\\d*[0-9](|\\.\\d*[0-9]|,\\d*[0-9])?$");
         /// <summary>
         /// Accepts up to 14 integer digits with no leading zero plus up to 5 decimals, or a
         /// fraction from 0.00001 to 0.99999. "0" and "0.0" fail.
@@ -46,7 +46,7 @@ namespace com.obvolor.cusdeci.common.datatype
         /// 前2位为关区代码
         /// </summary>
         public static readonly Regex ieportregex = new Regex("^("+
-            @"(0[1-2|4-9])|(1[59])|(2[2-3|9])|(3[1357])|(4[02679])|(5[1-3|7])|(6[0|4|7-8])|(7[29])|(8[0368])|(9[0|4-7])"+
+            @"(0[1-24-9])|(1[59])|(2[2-39])|(3[1357])|(4[02679])|(5[1-37])|(6[047-8])|(7[29])|(8[0368])|(9[04-7])"+
             @")\d{2,2}$");
     }
 }
