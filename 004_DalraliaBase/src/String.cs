@@ -21,10 +21,9 @@ namespace Dalralia.Base
 
             // Whitespace-only text counts as empty, so no end mark is added.
             if (string.IsNullOrWhiteSpace(text)) return string.Empty;
-            //指定字符串数量小于需要截断的长度，返回原字符串
-            if (text.Length < length) return text;
-            // Text exactly as long as length still gets the end mark; "abcde" with length 3 and
-            // count 2 gives "abc..".
+            //指定字符串数量小于或等于需要截断的长度，返回原字符串
+            if (text.Length <= length) return text;
+            // Longer text is cut and gets the end mark; "abcde" with length 3 and count 2 gives "abc..".
             return text.Substring(0, length) + GetEndString(endCharCount, endChar);
         }
 
