@@ -4,6 +4,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -24,9 +25,10 @@ namespace Ez.Logs
 
             public string Text { get; private set; }
 
+            /// <summary>The number of values the text takes: its highest placeholder index + 1.</summary>
             internal int FieldCount
             {
-                get { return Regex.Matches(Text, @"\{(\d+)\}").Count; }
+                get { return Regex.Matches(Text, @"\{(\d+)\}").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value) + 1).DefaultIfEmpty(0).Max(); }
             }
         }
 
