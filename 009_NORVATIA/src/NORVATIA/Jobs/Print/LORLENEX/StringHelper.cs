@@ -27,9 +27,7 @@ namespace NORVATIA.Jobs.Print.LORLENEX
                     {
                         int s = i;
 
-                        // The chunk width is fixed at 4 here, independent of spliLenght, which
-                        // only sets the loop step.
-                        int e = 4;//spliLenght=4
+                        int e = spliLenght;
                         int r = 0;//余数
                         string str=string.Empty;
                         if (oldStr.Length % e != 0)
@@ -48,9 +46,7 @@ namespace NORVATIA.Jobs.Print.LORLENEX
                         newStr += str;
                         
                     }
-                    // Removing 2 characters assumes endWith is two characters long, such as
-                    // "\r\n".
-                    return newStr.Substring(0, newStr.Length - 2);
+                    return newStr.Substring(0, newStr.Length - endWith.Length);
                 }
                 else
                     return oldStr;
