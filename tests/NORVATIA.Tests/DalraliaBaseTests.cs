@@ -35,6 +35,13 @@ namespace NORVATIA.Tests
             Assert.Throws<FormatException>(() => ValueFormatter.DtFormat(null));
         }
 
+    }
+
+    /// <summary>While HttpContext.Current is set, Mono reads every setting through web configuration: run alone.</summary>
+    [CollectionDefinition("HttpContext", DisableParallelization = true)]
+    [Collection("HttpContext")]
+    public class DalraliaBaseWebTests
+    {
         [Fact]
         public void WebReadsTheRequestAndSetsCookies()
         {
