@@ -78,9 +78,10 @@ namespace NORVATIA.Framework.DataAccess
                     connStr = ConnectionString;
                 }
 
-                using (var scope = new TransactionScope())
+                //连接在事务范围结束之后才关闭：Mono 的 System.Transactions 在范围内关闭已登记的连接时会回滚共享事务并抛出异常
+                using (SqlConnection sqlconn = new SqlConnection(connStr))
                 {
-                    using (SqlConnection sqlconn = new SqlConnection(connStr))
+                    using (var scope = new TransactionScope())
                     {
                         sqlconn.Open();
                         using (var sqlbulkCopy = new SqlBulkCopy(sqlconn))
@@ -101,7 +102,6 @@ namespace NORVATIA.Framework.DataAccess
                             result = true;
                             sqlbulkCopy.Close();
                             scope.Complete();
-                            sqlconn.Close();
                         }
                     }
                 }
