@@ -57,7 +57,7 @@ namespace NORVATIA.Tests
             DataTable pending = job.GetTable(code, Company, "");
             Assert.Equal(2, pending.Rows.Count);
             Assert.Equal(Company, pending.Rows[0]["公司编码"]);
-            Assert.Single(job.GetTable("").Rows.Cast<DataRow>().Where(r => code.Equals(r["参数代码"])));
+            Assert.Single(job.GetTable("").Rows.Cast<DataRow>(), r => code.Equals(r["参数代码"]));
         }
 
         [Fact]
