@@ -202,30 +202,12 @@ namespace DotNet.Framework.DataAccess
             // but never executed here, so only its text and parameter values get logged.
             IMappedStatement statement = sqlMapper.GetMappedStatement(GetStatementName(statementName));
 
-            // create a "transaction" so we get a connection
-            if (!sqlMapper.IsSessionStarted)
-                this.sqlMapper.OpenConnection();
-
-            // This event is fired only when the selectKey is BEFORE,
-            // after we need to get the mapped statement again
-            IBatisNet.DataMapper.Configuration.Statements.SelectKey selectKeyStatement = null;
-            if (statement.Statement is IBatisNet.DataMapper.Configuration.Statements.Insert)
-            {
-                selectKeyStatement = ((IBatisNet.DataMapper.Configuration.Statements.Insert)statement.Statement).SelectKey;
-            }
-            // When the insert has a selectKey that runs after it, the selectKey statement is what
-            // gets logged instead of the insert.
-            if (selectKeyStatement != null && selectKeyStatement.isAfter)
-            {
-                statement = sqlMapper.GetMappedStatement(selectKeyStatement.Id);
-            }
-
             try
             {
                 // PreparedStatement (preparedStatementFactory.prepare())
                 // PreparedCommand (preparedStatement.EventPrepareCommand.Invoke(command, parameterValues))
                 RequestScope scope = statement.Statement.Sql.GetRequestScope(statement, paramObject, session);
-                statement.PreparedCommand.Create(scope, sqlMapper.LocalSession, statement.Statement, paramObject);
+                statement.PreparedCommand.Create(scope, session, statement.Statement, paramObject);
                 //sql语句
                 string sql = scope.PreparedStatement.PreparedSql;
                 //参数
@@ -433,12 +415,18 @@ namespace DotNet.Framework.DataAccess
                 sessionEx.OpenConnection();
             }
             // The command is built on its own SqlMapSession, then its connection is swapped for
-            // sessionEx's open one. The reader and that connection are not closed here, so they
-            // stay open once the method returns.
+            // sessionEx's open one. The reader and sessionEx's connection are closed before returning.
             IDbCommand dbCommand = GetDbCommand(this.GetStatementName(statementName), paramObject);
             dbCommand.Connection = sessionEx.Connection;
-            IDataReader dr = dbCommand.ExecuteReader();
-            return FillTableFromReader(dr);
+            try
+            {
+                using (IDataReader dr = dbCommand.ExecuteReader())
+                    return FillTableFromReader(dr);
+            }
+            finally
+            {
+                sessionEx.CloseConnection();
+            }
         }
       
        private DataTable FillTableFromReader(IDataReader reader)
@@ -644,9 +632,8 @@ namespace DotNet.Framework.DataAccess
 
                     // The mapped SQL must end in an unclosed subquery aliased so that "tx" can
                     // close it. Here start is a page index rather than a row offset: with start=2
-                    // and limit=10 the window is row_number 20 through 30. BETWEEN includes both
-                    // ends, so each page spans limit+1 row numbers.
-                    string sql = string.Format(@"{0}  ) tx where tx.row_number  between {1}  and {2}", scope.IDbCommand.CommandText, start*limit, (start+1)*limit);
+                    // and limit=10 the window is row_number 21 through 30.
+                    string sql = string.Format(@"{0}  ) tx where tx.row_number  between {1}  and {2}", scope.IDbCommand.CommandText, start*limit+1, (start+1)*limit);
                     dbCommand.CommandText = sql;
                     IDbDataAdapter dbAdapter = session.CreateDataAdapter(dbCommand);
                     dbAdapter.Fill(ds);

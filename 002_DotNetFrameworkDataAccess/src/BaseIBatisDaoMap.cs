@@ -122,35 +122,21 @@ namespace DotNet.Framework.DataAccess
                 IBatisNet.DataMapper.MappedStatements.IMappedStatement ms
                     = sqlMapper.GetMappedStatement(statementName);
                 
-                // Building the request scope needs the local session, so one is opened when none
-                // exists yet.
-                if (!sqlMapper.IsSessionStarted)
-                {
-                    sqlMapper.OpenConnection();
-                }
+                // Building the request scope needs a session: the local one, else a new one that
+                // is only used to render the statement.
+                ISqlMapSession session = sqlMapper.LocalSession ?? sqlMapper.CreateSqlMapSession();
 
-                IBatisNet.DataMapper.Configuration.Statements.SelectKey isAfter = null;
-                if (ms.Statement is IBatisNet.DataMapper.Configuration.Statements.Insert)
-                {
-                    isAfter = ((IBatisNet.DataMapper.Configuration.Statements.Insert)(ms.Statement)).SelectKey;
-                }
-                // For an insert whose selectKey runs after it, the SQL rendered is the select-key
-                // statement's, not the insert's.
-                if (isAfter != null && isAfter.isAfter)
-                {
-                    ms = sqlMapper.GetMappedStatement(isAfter.Id);
-                }
                 IBatisNet.DataMapper.Scope.RequestScope request
-                    = ms.Statement.Sql.GetRequestScope(ms, paramObject, sqlMapper.LocalSession);
+                    = ms.Statement.Sql.GetRequestScope(ms, paramObject, session);
 
-                ms.PreparedCommand.Create(request, sqlMapper.LocalSession, ms.Statement, paramObject);
+                ms.PreparedCommand.Create(request, session, ms.Statement, paramObject);
                 var sql = request.PreparedStatement.PreparedSql;
                 var sbParams = new StringBuilder();
-                // Each parameter is appended as @paramN= followed by its ToString(), with no
+                // Each parameter is appended as @paramN= followed by its value, with no
                 // separator. With two parameters the result is SQL then "@param0=...@param1=...".
                 for (int j = 0, k = request.IDbCommand.Parameters.Count; j < k; j++)
                 {
-                    sbParams.AppendFormat("@param{0}={1}", j, request.IDbCommand.Parameters[j]);
+                    sbParams.AppendFormat("@param{0}={1}", j, ((IDataParameter)request.IDbCommand.Parameters[j]).Value);
                 }
 
                 return string.Format("{0}{1}", sql, sbParams);
@@ -489,10 +475,9 @@ namespace DotNet.Framework.DataAccess
                     }
 
                     ((IDalSession)request.Session).OpenConnection();
-                    // Here start is a page index. start 2 and limit 10 give "row_number between 20
-                    // and 30", and both bounds are inclusive. The mapped SQL must be written so
-                    // that the appended text closes it.
-                    string sqlstr = string.Format("{0}  ) tx where tx.row_number  between {1}  and {2}", request.IDbCommand.CommandText, start * limit, (start + 1) * limit);
+                    // Here start is a page index. start 2 and limit 10 give "row_number between 21
+                    // and 30". The mapped SQL must be written so that the appended text closes it.
+                    string sqlstr = string.Format("{0}  ) tx where tx.row_number  between {1}  and {2}", request.IDbCommand.CommandText, start * limit + 1, (start + 1) * limit);
 
                     selectCommand.CommandText = sqlstr;
 
