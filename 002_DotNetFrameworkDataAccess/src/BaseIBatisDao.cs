@@ -268,9 +268,9 @@ namespace DotNet.Framework.DataAccess
             bool flag = false;
             try
             {
-                using (TransactionScope transactionScoped = new TransactionScope())//事务启起
+                using (SqlConnection connection = new SqlConnection(connStr))
                 {
-                    using (SqlConnection connection = new SqlConnection(connStr))
+                    using (TransactionScope transactionScoped = new TransactionScope())//事务启起
                     {
                         connection.Open();
                         using (SqlBulkCopy copy = new SqlBulkCopy(connection))
@@ -321,9 +321,9 @@ namespace DotNet.Framework.DataAccess
             bool flag = false;
             try
             {
-                using (TransactionScope transactionScoped = new TransactionScope())//事务启起
+                using (SqlConnection connection = new SqlConnection(connStr))
                 {
-                    using (SqlConnection connection = new SqlConnection(connStr))
+                    using (TransactionScope transactionScoped = new TransactionScope())//事务启起
                     {
                         connection.Open();
                         using (SqlBulkCopy copy = new SqlBulkCopy(connection))

@@ -177,9 +177,9 @@ namespace DotNet.Framework.DataAccess
             {
                 // The connection opened inside this scope enlists in it. If an ambient transaction
                 // already exists, the bulk copy joins it.
-                using (TransactionScope scope = new TransactionScope())
+                using (SqlConnection conn = new SqlConnection(connStr))
                 {
-                    using (SqlConnection conn = new SqlConnection(connStr))
+                    using (TransactionScope scope = new TransactionScope())
                     {
                         conn.Open();
                         using (SqlBulkCopy sbc = new SqlBulkCopy(conn))
