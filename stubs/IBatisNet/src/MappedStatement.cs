@@ -129,7 +129,7 @@ namespace IBatisNet.DataMapper.MappedStatements
         private object ExecuteSelectKey(SelectKey selectKey, ISqlMapSession session, object parameterObject)
         {
             MappedStatement keyStatement = (MappedStatement)_sqlMapper.GetMappedStatement(selectKey.Id);
-            IList<object> rows = keyStatement.ExecuteQuery(session, parameterObject, null, true);
+            IList<object> rows = keyStatement.ExecuteQuery(session, parameterObject, typeof(object), true);
             object key = rows.Count > 0 ? rows[0] : null;
             ObjectProbe.SetMemberValue(parameterObject, selectKey.PropertyName, key);
             return key;
@@ -174,6 +174,7 @@ namespace IBatisNet.DataMapper.MappedStatements
 
         private static object MapRow(IDataRecord record, Type type, ResultMap resultMap, ref PropertyInfo[] properties)
         {
+            if (type == typeof(object)) return record.IsDBNull(0) ? null : record.GetValue(0);
             if (ObjectProbe.IsSimpleType(type)) return ObjectProbe.ConvertTo(record.GetValue(0), type);
             if (typeof(IDictionary).IsAssignableFrom(type))
             {
