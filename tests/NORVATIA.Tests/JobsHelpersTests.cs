@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using DotNet.Framework.Common;
 using NORVATIA.Jobs.Print.LORLENEX;
+using StringHelper = NORVATIA.Jobs.Print.LORLENEX.StringHelper;
 using NORVATIA.Jobs.Services.Dataaccess;
 using Xunit;
 
