@@ -189,7 +189,7 @@ namespace NORVATIA.Framework.DataAccess
         public object GetParameterValue(DbCommand command, string name)
         {
             DbParameter parameter = command.Parameters[BuildParameterName(name)];
-            return parameter.Value ?? parameter;
+            return parameter.Value;
         }
 
         #region 返回dataset
@@ -357,7 +357,7 @@ namespace NORVATIA.Framework.DataAccess
             IDataReader reader = null;
             try
             {
-                reader = DoExecuteReader(command, CommandBehavior.CloseConnection);
+                reader = DoExecuteReader(command, CommandBehavior.Default);
                 DataReaderSerializer serializer = new DataReaderSerializer(entityName);
                 while (reader.Read())
                 {
