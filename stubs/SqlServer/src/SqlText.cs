@@ -1,50 +1,46 @@
 // Stand-in for SQL Server (not available here): the few T-SQL rewrites MariaDB (sql_mode MSSQL) needs for the
-// statements the project sends, and SQL Server object names turned into MariaDB ones.
-using System.Text;
+// statements the project sends (002's and 005's paging text), and SQL Server object names turned into MariaDB ones.
+using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
 namespace SqlServerStandIn
 {
     public static class SqlText
     {
+        static readonly Regex Literal = new Regex(@"'(?:[^']|'')*'?");
+        static readonly Regex Placeholder = new Regex("\u0001(\\d+)\u0002");
         static readonly Regex Dbo = new Regex(@"(?<![\w\]])(\[dbo\]|dbo)\s*\.\s*(?=[\[\w`""])", RegexOptions.IgnoreCase);
-        static readonly Regex Top = new Regex(@"^(\s*select\s+(?:distinct\s+)?)top\s*(?:\(\s*(\d+)\s*\)|(\d+)\s)", RegexOptions.IgnoreCase);
+        static readonly Regex Declare = new Regex(@"\bdeclare\s+(@\w+)\s+\w+(?:\s*\([^)]*\))?", RegexOptions.IgnoreCase);
+        static readonly Regex Assign = new Regex(@"\bselect\s+(@\w+)\s*=\s*(.+?)(?=\s+from\b|\s*;|\s*$)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        static readonly Regex Top = new Regex(@"\b(select\s+(?:distinct\s+)?)top\s*(?:\(\s*(\d+)\s*\)|(\d+)\b)\s*", RegexOptions.IgnoreCase);
 
         /// <summary>
-        /// Drops the schema qualifier dbo (all tables live in the one MariaDB database) outside string literals, and
-        /// turns a leading "SELECT TOP(n)" / "SELECT TOP n" into a trailing "LIMIT n".
+        /// Outside string literals: drops the schema qualifier dbo (all tables live in the one MariaDB database),
+        /// turns "DECLARE @v type" into "SET @v = NULL" (MariaDB's untyped user variables), "SELECT @v = expr" into
+        /// "SELECT expr INTO @v", and each "SELECT TOP(n)" / "SELECT TOP n" (statement or subquery) into a "LIMIT n"
+        /// at the end of that statement or subquery.
         /// </summary>
         public static string Rewrite(string sql)
         {
-            StringBuilder sb = new StringBuilder(sql.Length);
-            int code = 0;
-            for (int i = 0; i < sql.Length; i++)
+            List<string> literals = new List<string>();
+            string text = Literal.Replace(sql, m =>
             {
-                if (sql[i] != '\'')
-                    continue;
-                sb.Append(Dbo.Replace(sql.Substring(code, i - code), ""));
-                int end = i + 1;
-                while (end < sql.Length && sql[end] != '\'')
-                    end += 1;
-                while (end + 1 < sql.Length && sql[end + 1] == '\'')
-                {
-                    for (end += 2; end < sql.Length && sql[end] != '\'';)
-                        end += 1;
-                }
-                int stop = System.Math.Min(end + 1, sql.Length);
-                sb.Append(sql, i, stop - i);
-                i = stop - 1;
-                code = stop;
-            }
-            sb.Append(Dbo.Replace(sql.Substring(code), ""));
-            string text = sb.ToString();
-            Match top = Top.Match(text);
-            if (top.Success)
+                literals.Add(m.Value);
+                return "\u0001" + (literals.Count - 1) + "\u0002";
+            });
+            text = Assign.Replace(Declare.Replace(Dbo.Replace(text, ""), "SET $1 = NULL"), "SELECT $2 INTO $1");
+            for (Match top = Top.Match(text); top.Success; top = Top.Match(text, top.Index))
             {
                 string n = top.Groups[2].Success ? top.Groups[2].Value : top.Groups[3].Value;
-                text = top.Groups[1].Value + text.Substring(top.Length).TrimEnd(' ', '\t', '\r', '\n', ';') + " LIMIT " + n;
+                text = text.Remove(top.Index, top.Length).Insert(top.Index, top.Groups[1].Value);
+                int end = top.Index + top.Groups[1].Length;
+                for (int depth = 0; end < text.Length && (depth > 0 || (text[end] != ')' && text[end] != ';')); end++)
+                    depth += text[end] == '(' ? 1 : text[end] == ')' ? -1 : 0;
+                while (char.IsWhiteSpace(text[end - 1]))
+                    end -= 1;
+                text = text.Insert(end, " LIMIT " + n);
             }
-            return text;
+            return Placeholder.Replace(text, m => literals[int.Parse(m.Groups[1].Value)]);
         }
 
         /// <summary>The last part of a (possibly schema-qualified, bracketed) SQL Server name: "[dbo].[BarCode]" gives "BarCode".</summary>
