@@ -54,16 +54,17 @@ namespace NORVATIA.Tests
         [Fact]
         public void CaptionGraphicIsSpooledAsOneRawJobPerSend()
         {
-            string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(root, "Label"));
-            Environment.SetEnvironmentVariable("WINSPOOL_DIR", root);
+            // A printer of its own, installed under the stand-in spooler's default root beside the program.
+            string printer = "Label " + Guid.NewGuid().ToString("N");
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "spool", printer);
+            Directory.CreateDirectory(folder);
 
             string graphic = new Printer().TextToHex("库位:A01-02", "ABC", 20);
             string zpl = "^XA" + graphic + "^FT320,170^XGABC,3,3^FS^XZ";
-            Assert.True(RawPrinterHelper.SendStringToPrinter("Label", zpl));
+            Assert.True(RawPrinterHelper.SendStringToPrinter(printer, zpl));
             Assert.False(RawPrinterHelper.SendStringToPrinter("No Such Printer", zpl));
 
-            string[] jobs = Directory.GetFiles(Path.Combine(root, "Label"));
+            string[] jobs = Directory.GetFiles(folder);
             Assert.Equal(new[] { "000001.prn" }, Array.ConvertAll(jobs, Path.GetFileName));
             Assert.Equal(zpl, File.ReadAllText(jobs[0]));
             // 20 rows of whole bytes, two hex digits a byte, some of them dark.
@@ -73,7 +74,7 @@ namespace NORVATIA.Tests
             Assert.Equal(20 * row, total);
             Assert.Equal(2 * total, m.Groups[3].Length);
             Assert.Matches("[1-9A-F]", m.Groups[3].Value);
-            Directory.Delete(root, true);
+            Directory.Delete(folder, true);
         }
     }
 }
