@@ -3,6 +3,9 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 scripts/setup.sh
-dotnet build 001_NORVATIAJobsTestProjects/NORVATIA.Jobs.TestProjects.csproj
+dotnet build 001_NORVATIAJobsTestProjects/NORVATIA.Jobs.TestProjects.csproj -nologo -v q
 cd 001_NORVATIAJobsTestProjects/bin/Debug
 mono NORVATIA.Jobs.TestProjects.exe
+printer=$(sed -n 's/.*key="Printer" value="\([^"]*\)".*/\1/p' NORVATIA.Jobs.TestProjects.exe.config)
+echo "spooled labels: ${WINSPOOL_DIR:-$PWD/spool}/$printer/"
+echo "day log:        $PWD/Log\\RunLog\\$(date +%F).RunLog.txt"

@@ -3,7 +3,9 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 scripts/setup.sh
-# 003 names its files with backslash paths (PlugIn\CUSDECI\...): Mono maps them to folders.
-export MONO_IOMAP=all
 dotnet build NORVATIA.sln
-dotnet test NORVATIA.sln --no-build
+dotnet test NORVATIA.sln --no-build --filter "FullyQualifiedName!~CusdeciCommonTests"
+# 003 names its files with backslash paths (PlugIn\CUSDECI\...), which MONO_IOMAP maps to folders. Mono 6.8 maps
+# them when a file is opened but not when a folder is created, which breaks the print job's own day log
+# (CreateDirectory, then CreateText): so only 003's tests run with it.
+MONO_IOMAP=all dotnet test NORVATIA.sln --no-build --filter "FullyQualifiedName~CusdeciCommonTests"

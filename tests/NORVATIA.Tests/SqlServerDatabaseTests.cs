@@ -16,6 +16,7 @@ namespace NORVATIA.Tests
     /// (the SQL Server stand-in on 127.0.0.1:1433 over MariaDB). Each test adds its own rows under a unique
     /// 参数代码 and deletes them afterwards.
     /// </summary>
+    [Collection("LabelQueue")]
     public class SqlServerDatabaseTests : IDisposable
     {
         private const string Company = "公司甲";
