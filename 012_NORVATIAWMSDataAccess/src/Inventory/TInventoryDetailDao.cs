@@ -50,9 +50,8 @@ namespace NORVATIA.WMS.DataAccess.Inventory
             Hashtable outHashtable;
             DataSet dataSet = base.ExecuteSpForDataSet("SelectInventoryDetailList", table, out outHashtable);
 
-            // This is an unboxing cast, so "@Rows" must come back as an int. A null or another
-            // numeric type throws here instead of returning a count.
-            totalRowCount = (int)outHashtable["@Rows"];
+            // A missing or null "@Rows" gives 0, as in the pre-inbound and pre-outbound detail lists.
+            totalRowCount = Convert.ToInt32(outHashtable["@Rows"]);
 
             return dataSet;
         }

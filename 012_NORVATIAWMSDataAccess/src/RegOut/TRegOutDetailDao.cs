@@ -148,8 +148,7 @@ namespace NORVATIA.WMS.DataAccess.RegOut
 
         public int ClareRegOutDetailImp(Hashtable hashtable)
         {
-            // Logged with an empty operator, because the user id is not read from the hashtable.
-            base.LogRuntimeSql("ClareRegOutDetailImp",hashtable,"","删除","预出库");
+            base.LogRuntimeSql("ClareRegOutDetailImp",hashtable,Convert.ToString(hashtable["UserId"]),"删除","预出库");
             int iRes = base.ExecuteUpdate("ClareRegOutDetailImp", hashtable);
 
             return iRes;
@@ -157,7 +156,7 @@ namespace NORVATIA.WMS.DataAccess.RegOut
 
         public int DeleteRegOutDetailImp(Hashtable hashtable)
         {
-            base.LogRuntimeSql("DeleteRegOutDetailImp", hashtable, "", "删除", "预出库");
+            base.LogRuntimeSql("DeleteRegOutDetailImp", hashtable, Convert.ToString(hashtable["UserId"]), "删除", "预出库");
             int iRes = base.Delete("DeleteRegOutDetailImp", hashtable);
 
             return iRes;
