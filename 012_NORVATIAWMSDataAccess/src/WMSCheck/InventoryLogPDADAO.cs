@@ -15,8 +15,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
     public class InventoryLogPDADAO : BaseIBatisDao<InventoryLogPDA>
     {
         /// <summary>
-        /// Handheld stocktake. It shares some statement names with the fixed stocktake DAO, such as
-        /// "select_InventoryLog", so both resolve to the same map entries.
+        /// Handheld stocktake, bound to the WMS map.
         /// </summary>
         public InventoryLogPDADAO() : base(SqlMapManager.WMS_MAP) { }
         #region 基本CRUD算法
@@ -27,20 +26,18 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         /// <returns>符合查询条件的对象, 否则返回null</returns>
         public InventoryLogPDA GetObject(string id)
         {
-            // Reads through "select_InventoryLog", the same statement the fixed stocktake lookup
-            // uses.
-            return GetModelById("select_InventoryLog", id);
+            return GetModelById("select_InventoryLogPDA", id);
         }
 
         public InventoryLogPDA select_InventoryLog_End(Hashtable table)
         {
             // Expects at most one row, for the batch that matches the given conditions.
-            return QueryForObject("select_InventoryLog_End", table);
+            return QueryForObject("select_InventoryLog_EndPDA", table);
         }
 
         public IList<InventoryLogPDA> select_InventoryLogAll(Hashtable table)
         {
-            IList<InventoryLogPDA> entity = this.GetList("select_InventoryLogAll", table);
+            IList<InventoryLogPDA> entity = this.GetList("select_InventoryLogAllPDA", table);
             return entity;
         }
 

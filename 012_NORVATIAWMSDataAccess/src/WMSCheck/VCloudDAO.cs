@@ -79,9 +79,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         {
             using (TransactionScope ts = new TransactionScope())
             {
-                // This method passes the id to the mapped statement named update_VCloud through
-                // Delete.
-                int result = base.Delete("update_VCloud", id);
+                int result = base.Delete("delete_VCloud", id);
 
                 ts.Complete();
 

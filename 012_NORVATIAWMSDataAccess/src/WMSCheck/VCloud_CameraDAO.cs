@@ -77,8 +77,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         {
             using (TransactionScope ts = new TransactionScope())
             {
-                // The id goes to the statement named update_VCloud_Camera through Delete.
-                int result = base.Delete("update_VCloud_Camera", id);
+                int result = base.Delete("delete_VCloud_Camera", id);
 
                 ts.Complete();
 
