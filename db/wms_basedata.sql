@@ -122,7 +122,7 @@ CREATE TABLE IF NOT EXISTS T_GOODS (
     GTypeName VARCHAR(50) NULL
 );
 
--- Material filing (物料备案); Del_falg = '1': deleted.
+-- Material filing (物料备案); Del_falg = 'D': deleted.
 CREATE TABLE IF NOT EXISTS Material_Base (
     id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
     G_No VARCHAR(50) NULL,
@@ -149,3 +149,67 @@ CREATE TABLE IF NOT EXISTS Material_Base (
     ModifyDT DATETIME NULL,
     Company_id VARCHAR(50) NULL
 );
+
+DELIMITER //
+
+-- TSequencesDao.GetNextValue: counts sequence pSequenceName on by one (the first value is 1) and returns the new value.
+CREATE OR REPLACE PROCEDURE GetNextValue(IN pSequenceName VARCHAR(100), OUT pSequenceNextId INT)
+BEGIN
+    INSERT INTO T_Sequences (SequenceName, SequenceNextId) VALUES (pSequenceName, LAST_INSERT_ID(1))
+        ON DUPLICATE KEY UPDATE SequenceNextId = LAST_INSERT_ID(SequenceNextId + 1);
+    SET pSequenceNextId = LAST_INSERT_ID();
+END //
+
+-- TFieldMapDao.ImportMapFieldTypeCheck: after an import's bulk copy into pTableName, checks the values of its mapped
+-- decimal/int/datetime columns. pIsValid: '' when all fit, else one '<sheet column>：<n>行不是<type>；' per column.
+CREATE OR REPLACE PROCEDURE ImportMapFieldTypeCheck(IN pTableName VARCHAR(50), OUT pIsValid VARCHAR(4000))
+BEGIN
+    DECLARE done INT DEFAULT 0;
+    DECLARE vTemp VARCHAR(30);
+    DECLARE vField VARCHAR(50);
+    DECLARE vType VARCHAR(20);
+    DECLARE cur CURSOR FOR SELECT TempField, MapField, MapFieldType FROM T_FIELD_MAP
+        WHERE TableName = pTableName AND MapFieldType IN ('decimal', 'int', 'datetime');
+    DECLARE CONTINUE HANDLER FOR NOT FOUND SET done = 1;
+    SET pIsValid = '';
+    OPEN cur;
+    fields: LOOP
+        FETCH cur INTO vTemp, vField, vType;
+        IF done = 1 THEN LEAVE fields; END IF;
+        SET @sql = CONCAT('SELECT COUNT(*) INTO @bad FROM `', pTableName, '` WHERE COALESCE(`', vField, '`, '''') <> '''' AND ',
+            CASE vType WHEN 'datetime' THEN CONCAT('STR_TO_DATE(`', vField, '`, ''%Y-%m-%d'') IS NULL')
+                       WHEN 'int' THEN CONCAT('`', vField, '` NOT REGEXP ''^-?[0-9]+$''')
+                       ELSE CONCAT('`', vField, '` NOT REGEXP ''^-?[0-9]+([.][0-9]+)?$''') END);
+        PREPARE stmt FROM @sql;
+        EXECUTE stmt;
+        DEALLOCATE PREPARE stmt;
+        IF @bad > 0 THEN
+            SET pIsValid = CONCAT(pIsValid, vTemp, '：', @bad, '行不是',
+                CASE vType WHEN 'datetime' THEN '日期' WHEN 'int' THEN '整数' ELSE '数字' END, '；');
+        END IF;
+    END LOOP;
+    CLOSE cur;
+END //
+
+-- TBaseCompanyDao.SelectTBaseCompanyProcList: one page (zero-based pPageIndex; no pPageSize: all rows) of the business
+-- units matching the filters, and their total count in Rows.
+CREATE OR REPLACE PROCEDURE SelectTBaseCompanyProcList(IN pTradeCo VARCHAR(50), IN pFullCo VARCHAR(100),
+    IN pCompanyLevel VARCHAR(10), IN pPageSize INT, IN pPageIndex INT, OUT `Rows` INT)
+BEGIN
+    DECLARE vSize INT;
+    DECLARE vOffset INT;
+    SELECT COUNT(*) INTO `Rows` FROM T_BASE_COMPANY
+    WHERE (COALESCE(pTradeCo, '') = '' OR TradeCo LIKE CONCAT('%', pTradeCo, '%'))
+      AND (COALESCE(pFullCo, '') = '' OR FullCo LIKE CONCAT('%', pFullCo, '%'))
+      AND (COALESCE(pCompanyLevel, '') = '' OR CompanyLevel = pCompanyLevel);
+    SET vSize = COALESCE(NULLIF(pPageSize, 0), `Rows`);
+    SET vOffset = vSize * COALESCE(pPageIndex, 0);
+    SELECT Id, TradeCo, FullCo, CompanyLevel FROM T_BASE_COMPANY
+    WHERE (COALESCE(pTradeCo, '') = '' OR TradeCo LIKE CONCAT('%', pTradeCo, '%'))
+      AND (COALESCE(pFullCo, '') = '' OR FullCo LIKE CONCAT('%', pFullCo, '%'))
+      AND (COALESCE(pCompanyLevel, '') = '' OR CompanyLevel = pCompanyLevel)
+    ORDER BY TradeCo, Id
+    LIMIT vSize OFFSET vOffset;
+END //
+
+DELIMITER ;
