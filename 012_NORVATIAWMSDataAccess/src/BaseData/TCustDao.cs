@@ -48,8 +48,7 @@ namespace NORVATIA.WMS.DataAccess.BaseData
         {
             Hashtable table = new Hashtable();
             table.Add("key", key);
-            // The row limit is always 10. The top argument is ignored.
-            table.Add("top", 10);
+            table.Add("top", top);
             table.Add("UserID", userId);
             // The parent filter is sent only for the exact value "yes". Any other value, including
             // the default "", leaves it out.
