@@ -53,26 +53,30 @@ namespace NORVATIA.Tests
                 TCodeDao dao = new TCodeDao();
                 dao.Insert(Code(type, "USD", "美元", 1, 2));
                 dao.Insert(Code(type, "CNY", "人民币", 1, 1));
-                dao.Insert(Code(type, "OLD", "旧币", 0, 3));
+                dao.Insert(Code(type, "JPY", "日元", 1, 4));
+                dao.Insert(Code(type, "EUR", "欧元", 1, 3));
+                dao.Insert(Code(type, "OLD", "旧币", 0, 5));
 
                 Assert.Contains(new TCodeTypeDao().GetAll(), t => t.CodeTypeId == type && t.CodeTypeName == "币制");
                 Assert.Equal("币制", new TCodeTypeDao().GetObject(type).CodeTypeName);
                 Assert.Contains(dao.GetDistinctCodeType().Rows.Cast<DataRow>(), r => type.Equals(r["Codetype"]));
-                Assert.Equal(2, dao.SelectTCodeGProperty(type).Rows.Count);
-                Assert.Equal(new[] { "CNY", "USD" }, dao.GetByCodeType(type).Select(c => c.CodeId));
+                Assert.Equal(4, dao.SelectTCodeGProperty(type).Rows.Count);
+                Assert.Equal(new[] { "CNY", "USD", "EUR", "JPY" }, dao.GetByCodeType(type).Select(c => c.CodeId));
                 int total;
-                DataTable page = dao.GetListByPager(Keys("Codetype", type), 2, 1, out total);
+                DataTable page = dao.GetListByPager(Keys("Codetype", type), 2, 0, out total);
+                Assert.Equal(new[] { "CNY", "USD" }, page.Rows.Cast<DataRow>().Select(r => r["CodeId"]));
+                Assert.Equal(5, total);
+                page = dao.GetListByPager(Keys("Codetype", type), 2, 2, out total);
                 Assert.Equal("OLD", Assert.Single(page.Rows.Cast<DataRow>())["CodeId"]);
-                Assert.Equal(3, total);
 
                 Assert.Equal("美元", dao.GetCodeNameByCodeTypeAndId(Keys("Codetype", type, "CodeId", "USD")));
-                Assert.Equal("", dao.GetCodeNameByCodeTypeAndId(Keys("Codetype", type, "CodeId", "EUR")));
+                Assert.Equal("", dao.GetCodeNameByCodeTypeAndId(Keys("Codetype", type, "CodeId", "GBP")));
                 TCode usd = dao.GetEntityById(Keys("Codetype", type, "CodeId", "USD"));
                 usd.CodeName = "美金";
                 Assert.Equal(1, dao.Update(usd, type));
                 Assert.Equal(1, new DotNet.Framework.DataAccess.TLogSqlDao().ExportTLogSqlList(Keys("OperationUser", type)).Rows.Count);
                 Assert.Equal(1, dao.UpdateIsActive(Keys("Codetype", type, "CodeId", "USD", "IsActive", 0)));
-                Assert.Equal(new[] { "CNY" }, dao.GetByCodeType(type).Select(c => c.CodeId));
+                Assert.Equal(new[] { "CNY", "EUR", "JPY" }, dao.GetByCodeType(type).Select(c => c.CodeId));
                 Assert.Equal("美金", dao.GetCodeNameByCodeTypeAndId(Keys("Codetype", type, "CodeId", "USD")));
             }
             finally

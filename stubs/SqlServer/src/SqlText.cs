@@ -13,12 +13,15 @@ namespace SqlServerStandIn
         static readonly Regex Declare = new Regex(@"\bdeclare\s+(@\w+)\s+\w+(?:\s*\([^)]*\))?", RegexOptions.IgnoreCase);
         static readonly Regex Assign = new Regex(@"\bselect\s+(@\w+)\s*=\s*(.+?)(?=\s+from\b|\s*;|\s*$)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex Top = new Regex(@"\b(select\s+(?:distinct\s+)?)top\s*(?:\(\s*(\d+)\s*\)|(\d+)\b)\s*", RegexOptions.IgnoreCase);
+        static readonly Regex RowNumberWindow = new Regex(@"(\[\w+\]|\w+)\s*\.\s*\[row_number\]\s*>\s*\d+$", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// Outside string literals: drops the schema qualifier dbo (all tables live in the one MariaDB database),
         /// turns "DECLARE @v type" into "SET @v = NULL" (MariaDB's untyped user variables), "SELECT @v = expr" into
         /// "SELECT expr INTO @v", and each "SELECT TOP(n)" / "SELECT TOP n" (statement or subquery) into a "LIMIT n"
-        /// at the end of that statement or subquery.
+        /// at the end of that statement or subquery. SQL Server's TOP over a ROW_NUMBER() derived table takes its rows in
+        /// row_number order, which MariaDB's window count does not keep: 002's paging window ("... WHERE
+        /// [Extent1].[row_number] > start") gets "ORDER BY [Extent1].[row_number]" before its LIMIT.
         /// </summary>
         public static string Rewrite(string sql)
         {
@@ -38,7 +41,8 @@ namespace SqlServerStandIn
                     depth += text[end] == '(' ? 1 : text[end] == ')' ? -1 : 0;
                 while (char.IsWhiteSpace(text[end - 1]))
                     end -= 1;
-                text = text.Insert(end, " LIMIT " + n);
+                Match window = RowNumberWindow.Match(text.Substring(top.Index, end - top.Index));
+                text = text.Insert(end, (window.Success ? " ORDER BY " + window.Groups[1].Value + ".[row_number]" : "") + " LIMIT " + n);
             }
             return Placeholder.Replace(text, m => literals[int.Parse(m.Groups[1].Value)]);
         }
