@@ -184,6 +184,7 @@ namespace NORVATIA.Tests
                 DataSet ds = companies.SelectTBaseCompanyProcList(Keys("TradeCo", key, "PageSize", 10, "PageIndex", 0), out total);
                 Assert.Equal(1, total);
                 Assert.Equal(company.Id, Convert.ToInt32(ds.Tables[0].Rows[0]["Id"]));
+                Assert.Equal(1, companies.SelectTBaseCompanyList(Keys("TradeCo", key), 10, 0, out total).Rows.Count);
 
                 TDepotInfo depot = new TDepotInfo { DepotCode = key, DepotName = "一号库" };
                 depots.Insert(depot);
