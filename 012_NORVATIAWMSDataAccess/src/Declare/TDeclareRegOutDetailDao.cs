@@ -159,9 +159,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         /// <returns>影响行数</returns>
         public int DelDetailByBusinessNo(string strBusinessNo, string userId)
         {
-            // Logged under the "DeleteTDeclareRegOutDetail" name while a different statement is
-            // executed.
-            base.LogRuntimeSql("DeleteTDeclareRegOutDetail", strBusinessNo, userId, "删除", "保税出库");
+            base.LogRuntimeSql("DelTDeclareRegOutDetailByBusinessNo", strBusinessNo, userId, "删除", "保税出库");
 
             // Returns the number of detail lines removed for that business number.
             return base.Delete("DelTDeclareRegOutDetailByBusinessNo", strBusinessNo);
