@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 
-PACKAGES="mono-complete libgdiplus mariadb-server"
+PACKAGES="mono-complete libgdiplus mariadb-server libreoffice-writer-nogui libreoffice-calc-nogui libreoffice-impress-nogui"
 missing=""
 for p in $PACKAGES; do
   dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
