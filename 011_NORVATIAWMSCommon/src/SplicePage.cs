@@ -217,7 +217,7 @@ namespace NORVATIA.WMS.Common
                         // are added to the validation script.
                         sb.AppendLine(dt.Rows[i]["IsEmpty"].ToString() == "0" ? "&nbsp;<label for=\"" + dt.Rows[i]["ItemE"].ToString() + "\"  style=\"color:red;vertical-align:middle;\">*</label>" : "");
                         sb.Append(@"</td>");
-                        sb.Append(isTemp ? @"</tr>" : "");
+                        sb.Append(isTemp || i == dt.Rows.Count - 1 ? @"</tr>" : "");
                         
                         // Numeric fields are always validated as numbers; only their required flag
                         // varies with IsEmpty.
@@ -358,7 +358,7 @@ namespace NORVATIA.WMS.Common
                         }
                         sb.Append(dt.Rows[i]["IsEmpty"].ToString() == "0" ? "&nbsp;<label for=\"" + dt.Rows[i]["ItemE"].ToString() + "\"  style=\"color:red;vertical-align:middle;\">*</label>" : "");
                         sb.Append(@"</td>");
-                        sb.Append(isTemp ? @"</tr>" : "");
+                        sb.Append(isTemp || i == dt.Rows.Count - 1 ? @"</tr>" : "");
                     }
                 }
             }

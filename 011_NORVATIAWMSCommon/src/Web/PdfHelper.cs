@@ -136,9 +136,7 @@ namespace NORVATIA.WMS.Common.Web
                 // The target keeps the full source name, so a.docx becomes a.docx.pdf in SavePath.
                 string targetFile = Path.Combine(this.SavePath, GetFileName(strFileFullName) + ".pdf");
 
-                // The match is case-sensitive and lower case only, so A.DOCX is skipped without
-                // error, as is any other extension.
-                switch (GetFileExtendName(strFileFullName))
+                switch (GetFileExtendName(strFileFullName).ToLower())
                 {
                     case "doc":
                     case "docx":
@@ -281,8 +279,7 @@ namespace NORVATIA.WMS.Common.Web
             {
                 if (excelWorkBook != null)
                 {
-                    // Close with SaveChanges true writes back any change to the source workbook.
-                    excelWorkBook.Close(true, paramMissing, paramMissing);
+                    excelWorkBook.Close(false, paramMissing, paramMissing);
                     excelWorkBook = null;
                 }
                 if (excelApplication != null)
