@@ -40,6 +40,7 @@ namespace NORVATIA.WMS.Common.Dictionary
             // thread has ended.
             thread.Abort();
             thread.Join();
+            thread = null;
         }
 
         /// <summary>
