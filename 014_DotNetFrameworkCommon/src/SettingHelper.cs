@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
+using System.Xml;
 
 namespace DotNet.Framework.Common
 {
@@ -26,6 +28,21 @@ namespace DotNet.Framework.Common
         {
             value = ConfigurationManager.AppSettings[key];
             return value != null;
+        }
+
+        /// <summary>
+        /// 读取配置文件中某节点下的 key/value 设置，path 为自 configuration 起的路径，如 "jssettings/setting"
+        /// </summary>
+        public static Dictionary<string, string> LoadConfigs(string path)
+        {
+            Dictionary<string, string> configs = new Dictionary<string, string>();
+            XmlDocument doc = new XmlDocument();
+            doc.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+            foreach (XmlElement node in doc.DocumentElement.SelectNodes(path))
+            {
+                configs[node.GetAttribute("key")] = node.GetAttribute("value");
+            }
+            return configs;
         }
     }
 }
