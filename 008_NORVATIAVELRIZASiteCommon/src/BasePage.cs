@@ -26,9 +26,9 @@ namespace NORVATIA.VELRIZA.Site.Common
                 // the response, so callers only go on with a signed-in user.
                 if (Session["NORVATIA_SESSION_KEY_abieo29201092s"] == null)
                 {
-                    // The URL is JavaScript-string-encoded because it sits inside a single-quoted
-                    // script literal.
-                    Response.Write("<script>alert('你还未登录或者登录超时，请重新登录');window.top.location.href='" + HttpUtility.JavaScriptStringEncode(loginTimeoutUrl + "?backurl=" + Request.Url.AbsoluteUri) + "';</script>");
+                    // The backurl is URL-encoded so that its own query survives; the URL is
+                    // JavaScript-string-encoded because it sits inside a single-quoted script literal.
+                    Response.Write("<script>alert('你还未登录或者登录超时，请重新登录');window.top.location.href='" + HttpUtility.JavaScriptStringEncode(loginTimeoutUrl + "?backurl=" + HttpUtility.UrlEncode(Request.Url.AbsoluteUri)) + "';</script>");
                     Response.End();
                 }
                 return Session["NORVATIA_SESSION_KEY_abieo29201092s"] as UserInfo;
