@@ -91,12 +91,6 @@ namespace NORVATIA.VELRIZA.Authorization
         /// <returns></returns>
         public DataTable SelectCompanyBy(sys_company entity, Int32 pageSize, Int32 pageIndex, out Int32 recordCount)
         {
-            // A non-blank CompanyType is wrapped in pipes, for example "A" becomes "|A|". This
-            // changes the caller's entity object.
-            if (entity != null && !string.IsNullOrWhiteSpace(entity.CompanyType))
-            {
-                entity.CompanyType = "|" + entity.CompanyType + "|";
-            }
             // pageIndex is zero based. The skip count is pageIndex * pageSize, for example page 2
             // with size 20 skips 40 rows.
             return ExecuteQueryForDataSet("select_pager_sys_company", entity, pageIndex * pageSize, pageSize, out recordCount);
