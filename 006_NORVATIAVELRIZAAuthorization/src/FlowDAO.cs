@@ -69,7 +69,7 @@ namespace NORVATIA.VELRIZA.Authorization
         /// <returns></returns>
         public bool DeleteByCompany(string companyID)
         {
-            return Delete("delete_sys_fee_name_bycompanyid", companyID) > 0;
+            return Delete("delete_sys_flow_name_bycompanyid", companyID) > 0;
         }
 
         /// <summary>

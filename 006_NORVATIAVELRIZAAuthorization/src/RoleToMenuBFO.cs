@@ -113,17 +113,21 @@ namespace NORVATIA.VELRIZA.Authorization
                 if (menu == null || string.IsNullOrWhiteSpace(menu.ParentID) || "0".Equals(menu.ParentID))
                 {
                     //根目录
-                    return;
+                    continue;
                 }
                 sys_role_to_menu trm = new sys_role_to_menu();
                 trm.RoleID = roleid;
-                trm.MenuID = menu.ParentID;
                 IList<sys_role_to_menu> plists = dao.SelectBy(trm);
-                if (plists != null && plists.Count > 0)
+                IList<sys_menu> children = new MenuBFO().SelectByCondition(new sys_menu { ParentID = menu.ParentID });
+                if (plists.Any(o => children.Any(c => c.ID.ToString() == o.MenuID)))
                 {
                     continue;
                 }
-                dao.DeleteBy(trm);
+                trm.MenuID = menu.ParentID;
+                if (dao.DeleteBy(trm))
+                {
+                    SysnParentMenuForDelete(roleid, new List<string> { menu.ParentID });
+                }
             }
         }
         /// <summary>

@@ -83,7 +83,7 @@ namespace NORVATIA.VELRIZA.Authorization
             using (SysRoleRightDao dao = new SysRoleRightDao())
             {
                 int count = dao.Update(RoleRight);
-                flag = true;
+                flag = count > 0;
             }
 
             return flag;
@@ -101,6 +101,7 @@ namespace NORVATIA.VELRIZA.Authorization
             using (SysRoleRightDao dao = new SysRoleRightDao())
             {
                 int count = dao.Delete(RecordId);
+                flag = count > 0;
             }
 
             return flag;

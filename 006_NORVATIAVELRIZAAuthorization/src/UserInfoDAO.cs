@@ -49,8 +49,8 @@ namespace NORVATIA.VELRIZA.Authorization
         /// <returns></returns>
         public sys_user_info GetEntity(string companyId, string loginID)
         {
-            // Only LoginID goes into the table. companyId is not passed to the statement.
             Hashtable hashtable = new Hashtable();
+            hashtable.Add("CompanyID", companyId);
             hashtable.Add("LoginID", loginID);
             return QueryForObject("select_sys_user_info_by_company", hashtable);
         }
