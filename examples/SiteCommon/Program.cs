@@ -1,18 +1,26 @@
 using System;
 using System.Configuration;
 using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
 using System.Net;
 using System.Threading;
 
 namespace Examples
 {
     /// <summary>
-    /// 008 BasePage 示例站点：在 127.0.0.1 上以 HttpListener 接收请求，交给 SiteHost 中的 ASP.NET 处理，直到进程被结束
+    /// 008 BasePage 示例站点：添加示例用户，在 127.0.0.1 上以 HttpListener 接收请求，交给 SiteHost 中的 ASP.NET 处理，直到进程被结束
     /// </summary>
     class Program
     {
         static void Main()
         {
+            using (SqlConnection conn = new SqlConnection(ConfigurationManager.ConnectionStrings["Default"].ConnectionString))
+            using (SqlCommand demo = new SqlCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "demo.sql")), conn))
+            {
+                conn.Open();
+                Console.WriteLine("demo user ID: " + demo.ExecuteScalar());
+            }
             SiteHost host = SiteHost.Create(AppDomain.CurrentDomain.BaseDirectory);
             string address = "127.0.0.1:" + ConfigurationManager.AppSettings["SitePort"];
             HttpListener listener = new HttpListener();

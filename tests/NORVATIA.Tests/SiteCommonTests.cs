@@ -90,7 +90,7 @@ namespace NORVATIA.Tests
         [Fact]
         public void TheConfiguredScriptsAndThenTheInlineOneOpenTheHead()
         {
-            Assert.Contains("<head><script src=\"js/site.js\" type=\"text/javascript\"></script><script language='javascript'>var CUSTOMS_LEFT_2 = '22';</script><meta charset=\"utf-8\"/><title>",
+            Assert.Contains("<head><script src=\"site.js\" type=\"text/javascript\"></script><script language='javascript'>var CUSTOMS_LEFT_2 = '22';</script><meta charset=\"utf-8\"/><title>",
                 Get("/Login.aspx").Body);
         }
 
