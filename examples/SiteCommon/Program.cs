@@ -39,9 +39,12 @@ namespace Examples
             List<string[]> headers = new List<string[]>();
             foreach (string name in context.Request.Headers)
                 headers.Add(new[] { name, context.Request.Headers[name] });
+            MemoryStream entityBody = new MemoryStream();
+            context.Request.InputStream.CopyTo(entityBody);
             int status;
             string[][] responseHeaders;
-            byte[] body = host.Process(context.Request.Url.Authority, context.Request.Url.PathAndQuery, headers.ToArray(), out status, out responseHeaders);
+            byte[] body = host.Process(context.Request.HttpMethod, context.Request.Url.Authority, context.Request.Url.PathAndQuery, headers.ToArray(),
+                entityBody.ToArray(), out status, out responseHeaders);
             context.Response.StatusCode = status;
             foreach (string[] h in responseHeaders)
                 if (h[0] != "Content-Length") context.Response.AddHeader(h[0], h[1]);

@@ -26,12 +26,13 @@ namespace Examples
         }
 
         /// <summary>
-        /// 处理一个 GET 请求，headers 与 responseHeaders 为 {名称, 值} 对，返回响应体
+        /// 处理一个请求（host 为请求的主机名与端口，headers 与 responseHeaders 为 {名称, 值} 对），返回响应体
         /// </summary>
-        public byte[] Process(string host, string pathAndQuery, string[][] headers, out int status, out string[][] responseHeaders)
+        public byte[] Process(string verb, string host, string pathAndQuery, string[][] headers, byte[] body, out int status, out string[][] responseHeaders)
         {
             int q = pathAndQuery.IndexOf('?');
-            Request request = new Request(pathAndQuery.Substring(1, (q < 0 ? pathAndQuery.Length : q) - 1), q < 0 ? "" : pathAndQuery.Substring(q + 1), host, headers);
+            Request request = new Request(pathAndQuery.Substring(1, (q < 0 ? pathAndQuery.Length : q) - 1), q < 0 ? "" : pathAndQuery.Substring(q + 1))
+                { Verb = verb, Host = host, Headers = headers, EntityBody = body };
             HttpRuntime.ProcessRequest(request);
             request.Done.WaitOne();
             status = request.Status;
@@ -41,34 +42,36 @@ namespace Examples
 
         private class Request : SimpleWorkerRequest
         {
-            private readonly string host;
-            private readonly string[][] headers;
+            public string Verb, Host;
+            public string[][] Headers;
+            public byte[] EntityBody;
             public readonly ManualResetEvent Done = new ManualResetEvent(false);
             public readonly MemoryStream Body = new MemoryStream();
             public readonly List<string[]> ResponseHeaders = new List<string[]>();
             public int Status = 200;
 
-            public Request(string page, string query, string host, string[][] headers)
+            public Request(string page, string query)
                 : base(page, query, TextWriter.Null)
             {
-                this.host = host;
-                this.headers = headers;
             }
 
-            public override string GetServerName() { return host.Split(':')[0]; }
-            public override int GetLocalPort() { return host.Contains(":") ? int.Parse(host.Split(':')[1]) : 80; }
+            public override string GetHttpVerbName() { return Verb; }
+            public override string GetServerName() { return Host.Split(':')[0]; }
+            public override int GetLocalPort() { return Host.Contains(":") ? int.Parse(Host.Split(':')[1]) : 80; }
+            public override byte[] GetPreloadedEntityBody() { return EntityBody; }
+            public override bool IsEntireEntityBodyIsPreloaded() { return true; }
 
             public override string GetKnownRequestHeader(int index)
             {
                 string name = GetKnownRequestHeaderName(index);
-                foreach (string[] h in headers)
+                foreach (string[] h in Headers)
                     if (string.Equals(h[0], name, StringComparison.OrdinalIgnoreCase)) return h[1];
                 return null;
             }
 
             public override string[][] GetUnknownRequestHeaders()
             {
-                return Array.FindAll(headers, h => GetKnownRequestHeaderIndex(h[0]) < 0);
+                return Array.FindAll(Headers, h => GetKnownRequestHeaderIndex(h[0]) < 0);
             }
 
             public override void SendStatus(int statusCode, string statusDescription) { Status = statusCode; }

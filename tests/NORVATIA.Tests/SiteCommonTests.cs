@@ -30,8 +30,8 @@ namespace NORVATIA.Tests
         {
             Reply reply = new Reply();
             string[][] headers;
-            byte[] body = Host.Value.Process("127.0.0.1", pathAndQuery, cookie == null ? new string[0][] : new[] { new[] { "Cookie", cookie } },
-                out reply.Status, out headers);
+            byte[] body = Host.Value.Process("GET", "127.0.0.1", pathAndQuery, cookie == null ? new string[0][] : new[] { new[] { "Cookie", cookie } },
+                null, out reply.Status, out headers);
             reply.Location = Array.Find(headers, h => h[0] == "Location")?[1];
             reply.Cookie = Array.Find(headers, h => h[0] == "Set-Cookie")?[1].Split(';')[0];
             reply.Body = Encoding.UTF8.GetString(body);
