@@ -79,14 +79,6 @@ namespace IBatisNet.Common.Utilities
                 || type == typeof(DateTime) || type == typeof(Guid) || type == typeof(TimeSpan) || type == typeof(byte[]);
         }
 
-        public static bool HasMember(object obj, string name)
-        {
-            if (obj == null) return false;
-            if (IsSimpleType(obj.GetType())) return true;
-            IDictionary dict = obj as IDictionary;
-            return dict != null ? dict.Contains(name) : FindProperty(obj.GetType(), name) != null;
-        }
-
         public static object GetMemberValue(object obj, string name)
         {
             if (obj == null || IsSimpleType(obj.GetType())) return obj;

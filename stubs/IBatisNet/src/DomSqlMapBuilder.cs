@@ -1,5 +1,5 @@
 // Stand-in for IBatisNet.DataMapper.Configuration.DomSqlMapBuilder (not served here): reads a SqlMap config
-// (database/dataSource, settings, alias, sqlMaps) and its map files (alias, resultMaps, parameterMaps,
+// (database/dataSource, settings, alias, sqlMaps) and its map files (alias, parameterMaps,
 // statements with sql/include, selectKey and the dynamic elements) into a SqlMapper.
 using System;
 using System.Collections.Generic;
@@ -87,13 +87,6 @@ namespace IBatisNet.DataMapper.Configuration
             XmlElement root = Load(path).DocumentElement;
             string ns = root.GetAttribute("namespace");
             AddAliases(mapper, root);
-            foreach (XmlElement element in FindAll(root, "resultMap"))
-            {
-                ResultMap resultMap = new ResultMap();
-                resultMap.ClassName = element.GetAttribute("class");
-                foreach (XmlElement result in FindAll(element, "result")) resultMap.Columns[Attribute(result, "column") ?? result.GetAttribute("property")] = result.GetAttribute("property");
-                mapper.AddResultMap(Qualify(ns, element.GetAttribute("id")), resultMap);
-            }
             Dictionary<string, List<ParameterProperty>> parameterMaps = new Dictionary<string, List<ParameterProperty>>();
             foreach (XmlElement element in FindAll(root, "parameterMap"))
             {
@@ -125,8 +118,6 @@ namespace IBatisNet.DataMapper.Configuration
                         throw new IBatisNetException("Unsupported element <" + element.LocalName + "> in " + path);
                     statement.Id = Qualify(ns, element.GetAttribute("id"));
                     statement.ResultClass = Attribute(element, "resultClass");
-                    string resultMap = Attribute(element, "resultMap");
-                    if (resultMap != null) statement.ResultMap = resultMap.Contains(".") ? resultMap : Qualify(ns, resultMap);
                     string parameterMap = Attribute(element, "parameterMap");
                     if (parameterMap != null && !parameterMaps.ContainsKey(parameterMap))
                         throw new IBatisNetException("There is no parameterMap named " + parameterMap + " in " + path);
@@ -179,10 +170,6 @@ namespace IBatisNet.DataMapper.Configuration
                 tag.Prepend = Attribute(element, "prepend");
                 tag.Property = Attribute(element, "property");
                 tag.CompareValue = Attribute(element, "compareValue");
-                tag.CompareProperty = Attribute(element, "compareProperty");
-                tag.Open = Attribute(element, "open");
-                tag.Close = Attribute(element, "close");
-                tag.RemoveFirstPrepend = Attribute(element, "removeFirstPrepend") == "true";
                 tag.Children = ParseNodes(element, fragments, statementId);
                 nodes.Add(tag);
             }

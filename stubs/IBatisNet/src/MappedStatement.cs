@@ -147,14 +147,12 @@ namespace IBatisNet.DataMapper.MappedStatements
             }
         }
 
-        /// <summary>Maps each row to resultClass / resultMap, else to resultType (the caller's T), else a Hashtable.</summary>
+        /// <summary>Maps each row to resultClass, else to resultType (the caller's T), else a Hashtable.</summary>
         internal IList<object> ExecuteQuery(ISqlMapSession session, object parameterObject, Type resultType, bool firstOnly)
         {
             List<object> results = new List<object>();
             RequestScope request;
-            ResultMap resultMap = _statement.ResultMap != null ? _sqlMapper.GetResultMap(_statement.ResultMap) : null;
-            Type type = resultMap != null ? _sqlMapper.ResolveType(resultMap.ClassName)
-                : _statement.ResultClass != null ? _sqlMapper.ResolveType(_statement.ResultClass)
+            Type type = _statement.ResultClass != null ? _sqlMapper.ResolveType(_statement.ResultClass)
                 : resultType ?? typeof(Hashtable);
             using (IDbCommand command = Prepare(session, parameterObject, out request))
             {
@@ -163,7 +161,7 @@ namespace IBatisNet.DataMapper.MappedStatements
                     PropertyInfo[] properties = null;
                     while (reader.Read())
                     {
-                        results.Add(MapRow(reader, type, resultMap, ref properties));
+                        results.Add(MapRow(reader, type, ref properties));
                         if (firstOnly) break;
                     }
                 }
@@ -172,7 +170,7 @@ namespace IBatisNet.DataMapper.MappedStatements
             return results;
         }
 
-        private static object MapRow(IDataRecord record, Type type, ResultMap resultMap, ref PropertyInfo[] properties)
+        private static object MapRow(IDataRecord record, Type type, ref PropertyInfo[] properties)
         {
             if (type == typeof(object)) return record.IsDBNull(0) ? null : record.GetValue(0);
             if (ObjectProbe.IsSimpleType(type)) return ObjectProbe.ConvertTo(record.GetValue(0), type);
@@ -191,9 +189,7 @@ namespace IBatisNet.DataMapper.MappedStatements
                 properties = new PropertyInfo[record.FieldCount];
                 for (int i = 0; i < record.FieldCount; i++)
                 {
-                    string property = record.GetName(i);
-                    if (resultMap != null && !resultMap.Columns.TryGetValue(property, out property)) continue;
-                    PropertyInfo info = ObjectProbe.FindProperty(type, property);
+                    PropertyInfo info = ObjectProbe.FindProperty(type, record.GetName(i));
                     if (info != null && info.CanWrite) properties[i] = info;
                 }
             }
@@ -217,12 +213,5 @@ namespace IBatisNet.DataMapper.MappedStatements
                 ObjectProbe.SetMemberValue(parameterObject, binding.Property, value is DBNull ? null : value);
             }
         }
-    }
-
-    /// <summary>A resultMap: column name (case-insensitive) to property name, and the result class.</summary>
-    internal class ResultMap
-    {
-        internal string ClassName;
-        internal Dictionary<string, string> Columns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
     }
 }

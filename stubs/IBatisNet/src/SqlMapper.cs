@@ -33,7 +33,6 @@ namespace IBatisNet.DataMapper
     public class SqlMapper : ISqlMapper
     {
         private readonly Dictionary<string, MappedStatement> _statements = new Dictionary<string, MappedStatement>();
-        private readonly Dictionary<string, ResultMap> _resultMaps = new Dictionary<string, ResultMap>();
         private readonly Dictionary<string, string> _typeAliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, Type> _types = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase)
         {
@@ -184,21 +183,9 @@ namespace IBatisNet.DataMapper
             _statements.Add(statement.Id, statement);
         }
 
-        internal void AddResultMap(string id, ResultMap resultMap)
-        {
-            _resultMaps[id] = resultMap;
-        }
-
         internal void AddTypeAlias(string alias, string typeName)
         {
             _typeAliases[alias] = typeName;
-        }
-
-        internal ResultMap GetResultMap(string id)
-        {
-            ResultMap resultMap;
-            if (!_resultMaps.TryGetValue(id, out resultMap)) throw new IBatisNetException("There is no resultMap named " + id);
-            return resultMap;
         }
 
         /// <summary>A built-in alias, a typeAlias, or a type name ("Namespace.Type" or "Namespace.Type, Assembly").</summary>

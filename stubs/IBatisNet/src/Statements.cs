@@ -39,9 +39,6 @@ namespace IBatisNet.DataMapper.Configuration.Statements
 
         /// <summary>resultClass (alias or type name), or null.</summary>
         internal string ResultClass { get; set; }
-
-        /// <summary>Full id of the resultMap, or null.</summary>
-        internal string ResultMap { get; set; }
     }
 
     public class Procedure : Statement
@@ -98,10 +95,10 @@ namespace IBatisNet.DataMapper.Configuration.Statements
         internal int Size;
     }
 
-    /// <summary>The body of a statement: text with #name# / $name$ and the dynamic elements.</summary>
+    /// <summary>The body of a statement: text with #name# and the dynamic elements.</summary>
     internal class DynamicSql : ISql
     {
-        private static readonly Regex Token = new Regex(@"#([^#\s]+)#|\$([A-Za-z_][\w.]*)\$");
+        private static readonly Regex Token = new Regex(@"#([^#\s]+)#");
         private readonly List<SqlNode> _nodes;
         private readonly List<ParameterProperty> _parameterMap;
 
@@ -120,19 +117,10 @@ namespace IBatisNet.DataMapper.Configuration.Statements
             PreparedStatement prepared = new PreparedStatement();
             text = Token.Replace(text, m =>
             {
-                if (m.Groups[2].Success) return Convert.ToString(ObjectProbe.GetMemberValue(parameterObject, m.Groups[2].Value), CultureInfo.InvariantCulture);
-                // #name#, #name:DbType# or #name,dbType=DbType#
-                string[] spec = m.Groups[1].Value.Split(',');
-                string[] head = spec[0].Split(':');
                 ParameterBinding binding = new ParameterBinding();
                 binding.Name = "@param" + prepared.Parameters.Count;
-                binding.Property = head[0];
-                binding.Value = ObjectProbe.GetMemberValue(parameterObject, head[0]);
-                binding.DbType = head.Length > 1 ? head[1] : null;
-                foreach (string attr in spec)
-                {
-                    if (attr.StartsWith("dbType=", StringComparison.OrdinalIgnoreCase)) binding.DbType = attr.Substring(7);
-                }
+                binding.Property = m.Groups[1].Value;
+                binding.Value = ObjectProbe.GetMemberValue(parameterObject, binding.Property);
                 prepared.Parameters.Add(binding);
                 return binding.Name;
             });
@@ -201,27 +189,20 @@ namespace IBatisNet.DataMapper.Configuration.Statements
     }
 
     /// <summary>
-    /// dynamic and the conditional elements (isNull, isNotNull, isEmpty, isNotEmpty, isEqual, isNotEqual,
-    /// isGreaterThan, isGreaterEqual, isLessThan, isLessEqual, isPropertyAvailable, isNotPropertyAvailable,
-    /// isParameterPresent, isNotParameterPresent) with prepend, open, close, removeFirstPrepend.
+    /// dynamic and the conditional elements the maps use (isNotEmpty, isEqual, isNotEqual, isGreaterThan,
+    /// isParameterPresent, isNotParameterPresent) with prepend.
     /// </summary>
     internal class TagNode : SqlNode
     {
         internal static readonly string[] Kinds =
         {
-            "dynamic", "isNull", "isNotNull", "isEmpty", "isNotEmpty", "isEqual", "isNotEqual", "isGreaterThan",
-            "isGreaterEqual", "isLessThan", "isLessEqual", "isPropertyAvailable", "isNotPropertyAvailable",
-            "isParameterPresent", "isNotParameterPresent"
+            "dynamic", "isNotEmpty", "isEqual", "isNotEqual", "isGreaterThan", "isParameterPresent", "isNotParameterPresent"
         };
 
         internal string Kind;
         internal string Prepend;
         internal string Property;
         internal string CompareValue;
-        internal string CompareProperty;
-        internal string Open;
-        internal string Close;
-        internal bool RemoveFirstPrepend;
         internal List<SqlNode> Children = new List<SqlNode>();
 
         internal override void Render(object parameterObject, List<Piece> output)
@@ -229,14 +210,14 @@ namespace IBatisNet.DataMapper.Configuration.Statements
             if (!Test(parameterObject)) return;
             List<Piece> inner = new List<Piece>();
             foreach (SqlNode child in Children) child.Render(parameterObject, inner);
-            if (Kind == "dynamic" || RemoveFirstPrepend)
+            if (Kind == "dynamic")
             {
                 Piece first = inner.Find(p => !string.IsNullOrWhiteSpace(p.Body));
                 if (first != null) first.Prepend = null;
             }
             string body = Piece.Join(inner);
             if (string.IsNullOrWhiteSpace(body)) return;
-            output.Add(new Piece(Prepend, Open + body + Close));
+            output.Add(new Piece(Prepend, body));
         }
 
         private bool Test(object parameterObject)
@@ -245,26 +226,18 @@ namespace IBatisNet.DataMapper.Configuration.Statements
             switch (Kind)
             {
                 case "dynamic": return true;
-                case "isNull": return value == null;
-                case "isNotNull": return value != null;
-                case "isEmpty": return IsEmpty(value);
                 case "isNotEmpty": return !IsEmpty(value);
-                case "isPropertyAvailable": return ObjectProbe.HasMember(parameterObject, Property);
-                case "isNotPropertyAvailable": return !ObjectProbe.HasMember(parameterObject, Property);
                 case "isParameterPresent": return parameterObject != null;
                 case "isNotParameterPresent": return parameterObject == null;
             }
-            object other = CompareProperty != null ? ObjectProbe.GetMemberValue(parameterObject, CompareProperty) : CompareValue;
+            object other = CompareValue;
             if (value == null || other == null) return Kind == "isNotEqual" && (value != null || other != null);
             int c = Compare(value, other);
             switch (Kind)
             {
                 case "isEqual": return c == 0;
                 case "isNotEqual": return c != 0;
-                case "isGreaterThan": return c > 0;
-                case "isGreaterEqual": return c >= 0;
-                case "isLessThan": return c < 0;
-                default: return c <= 0;
+                default: return c > 0;
             }
         }
 
