@@ -113,14 +113,7 @@ CREATE TABLE IF NOT EXISTS InventoryLog (
     bk_2 VARCHAR(200), bk_3 VARCHAR(200), bk_4 VARCHAR(200), bk_5 VARCHAR(200), bk_6 VARCHAR(200),
     KEY (InventoryNo)
 );
-CREATE TABLE IF NOT EXISTS InventoryLogPDA (
-    ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-    InventoryNo VARCHAR(50), G_No VARCHAR(50), G_Name VARCHAR(200), Qty DECIMAL(18,4) NULL,
-    Qty_1 DECIMAL(18,4) NULL, Qty_2 DECIMAL(18,4) NULL, company_id VARCHAR(50), create_person VARCHAR(50),
-    create_date DATETIME NULL, Modify_person VARCHAR(50), Modify_date DATETIME NULL, bk_1 VARCHAR(200),
-    bk_2 VARCHAR(200), bk_3 VARCHAR(200), bk_4 VARCHAR(200), bk_5 VARCHAR(200), bk_6 VARCHAR(200),
-    KEY (InventoryNo)
-);
+CREATE TABLE IF NOT EXISTS InventoryLogPDA LIKE InventoryLog;
 
 -- cross-depot transfer plans (跨仓库调拨): qty = planned, qty2 = moved, qty_left = still to move
 CREATE TABLE IF NOT EXISTS ReginStockLog (

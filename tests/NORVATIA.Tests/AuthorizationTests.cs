@@ -8,6 +8,7 @@ using System.Linq;
 using DotNet.Framework.Common;
 using NORVATIA.VELRIZA.Authorization;
 using Xunit;
+using static NORVATIA.Tests.TestDb;
 
 namespace NORVATIA.Tests
 {
@@ -43,17 +44,6 @@ namespace NORVATIA.Tests
         public void Dispose()
         {
             foreach (string sql in Cleanup) Sql(sql, tag);
-        }
-
-        private static object Sql(string sql, params object[] args)
-        {
-            using (SqlConnection cn = new SqlConnection(ConfigurationManager.ConnectionStrings["Default"].ConnectionString))
-            using (SqlCommand cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
         }
 
         private sys_company NewCompany(string status = "1", int days = 30, string type = null)

@@ -6,6 +6,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Examples;
 using Xunit;
+using static NORVATIA.Tests.TestDb;
 
 namespace NORVATIA.Tests
 {
@@ -36,18 +37,6 @@ namespace NORVATIA.Tests
             reply.Cookie = Array.Find(headers, h => h[0] == "Set-Cookie")?[1].Split(';')[0];
             reply.Body = Encoding.UTF8.GetString(body);
             return reply;
-        }
-
-        private static object Sql(string sql, params object[] values)
-        {
-            using (SqlConnection conn = new SqlConnection(ConfigurationManager.ConnectionStrings["Default"].ConnectionString))
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-                conn.Open();
-                return cmd.ExecuteScalar();
-            }
         }
 
         /// <summary>Signs in a new user of this department with the given right on module 101 (none when null).</summary>

@@ -13,6 +13,7 @@ using NORVATIA.VELRIZA.Common;
 using NORVATIA.WMS.DataAccess.WMSCheck;
 using NORVATIA.WMS.Model.WMSCheck;
 using Xunit;
+using static NORVATIA.Tests.TestDb;
 using MapperScope = IBatisNet.Common.Transaction.TransactionScope;
 
 namespace NORVATIA.Tests
@@ -32,17 +33,6 @@ namespace NORVATIA.Tests
             Hashtable ht = new Hashtable();
             for (int i = 0; i < pairs.Length; i += 2) ht[pairs[i]] = pairs[i + 1];
             return ht;
-        }
-
-        private static object Sql(string sql, params object[] values)
-        {
-            using (SqlConnection conn = new SqlConnection(SqlMapperManager.GetMapper(SqlMapManager.WMS_MAP).DataSource.ConnectionString))
-            {
-                conn.Open();
-                SqlCommand cmd = new SqlCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                return cmd.ExecuteScalar();
-            }
         }
 
         public void Dispose()

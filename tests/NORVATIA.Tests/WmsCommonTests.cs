@@ -15,6 +15,7 @@ using NORVATIA.WMS.Common.Web;
 using NORVATIA.WMS.Model.BaseData;
 using NORVATIA.WMS.Model.Declare;
 using Xunit;
+using static NORVATIA.Tests.TestDb;
 
 namespace NORVATIA.Tests
 {
@@ -43,18 +44,6 @@ namespace NORVATIA.Tests
             Type client = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
             typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static)
                 .Invoke(null, new[] { Activator.CreateInstance(client, true) });
-        }
-
-        private static void Sql(string text, params object[] values)
-        {
-            using (SqlConnection cn = new SqlConnection(ConfigurationManager.ConnectionStrings["Default"].ConnectionString))
-            using (SqlCommand cmd = new SqlCommand(text, cn))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
         }
 
         private void AddCode(string id, string name)

@@ -14,6 +14,7 @@ using NORVATIA.WMS.Model.Inventory;
 using NORVATIA.WMS.Model.RegIn;
 using NORVATIA.WMS.Model.RegOut;
 using Xunit;
+using static NORVATIA.Tests.TestDb;
 
 namespace NORVATIA.Tests
 {
@@ -31,17 +32,6 @@ namespace NORVATIA.Tests
         {
             lock (Random) user = Random.Next(100000000, 999999999).ToString();
             code = "G" + user;
-        }
-
-        private static int Sql(string text, params object[] values)
-        {
-            using (SqlConnection conn = new SqlConnection(SqlMapperManager.GetMapper(SqlMapManager.WMS_MAP).DataSource.ConnectionString))
-            {
-                conn.Open();
-                SqlCommand cmd = new SqlCommand(text, conn);
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                return cmd.ExecuteNonQuery();
-            }
         }
 
         public void Dispose()
