@@ -397,7 +397,7 @@ namespace NORVATIA.VELRIZA.Site.Common
             // with another id does not recompute it.
             if (right == null || right == 0)
             {
-                Response.Redirect(GetSitePath() + "errorPage.aspx?msg=" + HttpUtility.UrlDecode("对不起，您所属角色无权限"), true);
+                Response.Redirect(GetSitePath() + "errorPage.aspx?msg=" + HttpUtility.UrlEncode("对不起，您所属角色无权限"), true);
             }
         }
 

@@ -127,7 +127,8 @@ namespace NORVATIA.Tests
 
             Reply reply = Get("/Default.aspx", SignIn(null, null).Cookie);
             Assert.Equal(302, reply.Status);
-            Assert.Equal("/errorPage.aspx?msg=对不起，您所属角色无权限", Uri.UnescapeDataString(reply.Location));
+            Assert.Equal("/errorPage.aspx?msg=" + Uri.EscapeDataString("对不起，您所属角色无权限"), reply.Location, ignoreCase: true);
+            Assert.Contains("对不起，您所属角色无权限", Get(reply.Location).Body);
         }
     }
 }
