@@ -179,6 +179,8 @@ BEGIN
         CASE WHEN COALESCE(InDepoNo, '') = '' THEN '入库单号为空;' ELSE '' END,
         CASE WHEN COALESCE(GNo, '') = '' THEN '项号为空;' ELSE '' END,
         CASE WHEN COALESCE(Number, 0) <= 0 THEN '数量须大于0;' ELSE '' END,
+        CASE WHEN EXISTS (SELECT 1 FROM T_DECLARE_TEMP p WHERE p.CreateBy = t.CreateBy AND p.InDepoNo = t.InDepoNo
+            AND p.GNo = t.GNo AND p.RowId <> t.RowId) THEN '项号重复;' ELSE '' END,
         CASE WHEN EXISTS (SELECT 1 FROM T_DECLARE_REGIN_MAIN m WHERE m.InDepoNo = t.InDepoNo) THEN '入库单号已存在;' ELSE '' END), '')
     WHERE CreateBy = pCreateBy;
     IF EXISTS (SELECT 1 FROM T_DECLARE_TEMP WHERE CreateBy = pCreateBy AND ErrorMsg IS NOT NULL) THEN
@@ -280,8 +282,8 @@ BEGIN
     CALL DeclareStockRecount((SELECT DepoInNo FROM T_DECLARE_STOCK_DETAIL WHERE Id = pId));
 END //
 
--- Checks the user's staged bonded-outbound rows (a ledger line per pre-entry no. + item with enough left, or
--- any ledger line of the item when no pre-entry no. is given); when every row passes, creates the headers (one
+-- Checks the user's staged bonded-outbound rows (the rows drawing on one pre-entry no. + item, or on one item when
+-- no pre-entry no. is given, counted together in their order against what its ledger lines have left); when every row passes, creates the headers (one
 -- per BusinessNo) and lines, and clears the rows. pIsValid as DeclareRegInTransDataCheck.
 CREATE OR REPLACE PROCEDURE DeclareRegOutTransDataCheck(IN pCreateBy INT, OUT pIsValid VARCHAR(10))
 BEGIN
@@ -290,8 +292,10 @@ BEGIN
         CASE WHEN COALESCE(GNo, '') = '' THEN '项号为空;' ELSE '' END,
         CASE WHEN COALESCE(Number, 0) <= 0 THEN '数量须大于0;' ELSE '' END,
         CASE WHEN EXISTS (SELECT 1 FROM T_DECLARE_REGOUT_MAIN m WHERE m.BusinessNo = t.BusinessNo) THEN '业务编号已存在;' ELSE '' END,
-        CASE WHEN NOT EXISTS (SELECT 1 FROM T_DECLARE_STOCK_DETAIL s WHERE s.GNo = t.GNo
-            AND (COALESCE(t.DepoInNo, '') = '' OR s.DepoInNo = t.DepoInNo AND s.LeftNumber >= t.Number))
+        CASE WHEN (SELECT SUM(p.Number) FROM T_DECLARE_TEMP p WHERE p.CreateBy = t.CreateBy AND p.GNo = t.GNo
+                AND COALESCE(p.DepoInNo, '') = COALESCE(t.DepoInNo, '') AND p.RowId <= t.RowId)
+            > COALESCE((SELECT SUM(s.LeftNumber) FROM T_DECLARE_STOCK_DETAIL s WHERE s.GNo = t.GNo
+                AND (COALESCE(t.DepoInNo, '') = '' OR s.DepoInNo = t.DepoInNo)), 0)
             THEN '库存不足;' ELSE '' END), '')
     WHERE CreateBy = pCreateBy;
     IF EXISTS (SELECT 1 FROM T_DECLARE_TEMP WHERE CreateBy = pCreateBy AND ErrorMsg IS NOT NULL) THEN
@@ -321,17 +325,25 @@ BEGIN
     END IF;
 END //
 
--- Matches the outbound declaration lines that name no pre-entry number to the oldest ledger line of the
--- same item (and account book) with enough left. pmIsValid: '1' every line matched, '0' otherwise.
+-- Matches the outbound declaration lines that name no pre-entry number, in their order, to the oldest ledger
+-- line of the same item (and account book) with enough left after the lines matched before them.
+-- pmIsValid: '1' every line matched, '0' otherwise.
 CREATE OR REPLACE PROCEDURE proc_RegOutIpos_Match(IN pBusinessNo VARCHAR(30), OUT pmIsValid VARCHAR(10))
 BEGIN
     DECLARE vEmsNo VARCHAR(30);
+    DECLARE vMatched TEXT DEFAULT '';
     SELECT EmsNo INTO vEmsNo FROM T_DECLARE_REGOUT_MAIN WHERE BusinessNo = pBusinessNo;
-    UPDATE T_DECLARE_REGOUT_DETAIL o SET DepoInNo = (SELECT s.DepoInNo FROM T_DECLARE_STOCK_DETAIL s
-            JOIN T_DECLARE_STOCK_MAIN m ON m.StockId = s.Stock_Id
-        WHERE s.GNo = o.GNo AND s.LeftNumber >= o.Number AND (COALESCE(vEmsNo, '') = '' OR m.EmsNo = vEmsNo)
-        ORDER BY m.RegisterDate, s.Id LIMIT 1)
-    WHERE o.BusinessNo = pBusinessNo AND COALESCE(o.DepoInNo, '') = '' AND COALESCE(o.DelFlag, 0) = 0;
+    FOR r IN (SELECT Id FROM T_DECLARE_REGOUT_DETAIL WHERE BusinessNo = pBusinessNo AND COALESCE(DepoInNo, '') = ''
+            AND COALESCE(DelFlag, 0) = 0 ORDER BY Id) DO
+        UPDATE T_DECLARE_REGOUT_DETAIL o SET DepoInNo = (SELECT s.DepoInNo FROM T_DECLARE_STOCK_DETAIL s
+                JOIN T_DECLARE_STOCK_MAIN m ON m.StockId = s.Stock_Id
+            WHERE s.GNo = o.GNo AND (COALESCE(vEmsNo, '') = '' OR m.EmsNo = vEmsNo)
+                AND s.LeftNumber - COALESCE((SELECT SUM(p.Number) FROM T_DECLARE_REGOUT_DETAIL p
+                    WHERE FIND_IN_SET(p.Id, vMatched) AND p.DepoInNo = s.DepoInNo AND p.GNo = s.GNo), 0) >= o.Number
+            ORDER BY m.RegisterDate, s.Id LIMIT 1)
+        WHERE o.Id = r.Id;
+        SET vMatched = CONCAT(vMatched, ',', r.Id);
+    END FOR;
     SET pmIsValid = CASE WHEN EXISTS (SELECT 1 FROM T_DECLARE_REGOUT_DETAIL WHERE BusinessNo = pBusinessNo
         AND COALESCE(DepoInNo, '') = '' AND COALESCE(DelFlag, 0) = 0) THEN '0' ELSE '1' END;
 END //

@@ -188,6 +188,21 @@ namespace NORVATIA.Tests
         }
 
         [Fact]
+        public void J14ASecondImportIntoABillNumbersItsLinesOnFromTheFirst()
+        {
+            TProtiondeclareHeadDao heads = new TProtiondeclareHeadDao();
+            string bill = "N" + key;
+            foreach (string invoice in new[] { "INV1", "INV2" })
+            {
+                Sql("INSERT INTO T_protionout_list (invoice_no, orgCargoId, qty, Create_By) VALUES (@p1, 'C1', 3, @p0), (@p1, 'C2', 4, @p0)", key, invoice);
+                heads.insert_T_protiondeclare_list_forImport(Keys("billNo", bill, "Create_By", key, "invoice_no", invoice));
+                heads.update_T_protionout_list_forImport();
+            }
+            DataTable xmlLines = new TProtiondeclareListDao().select_T_protiondeclare_list_xml(Keys("billNo", bill));
+            Assert.Equal(new[] { 1, 2, 3, 4 }, xmlLines.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["billDetailId"])));
+        }
+
+        [Fact]
         public void J14XmlMessageHasTheElementNamesInOrder()
         {
             T_protiondeclare_head head = new T_protiondeclare_head

@@ -191,6 +191,44 @@ namespace NORVATIA.Tests
         }
 
         [Fact]
+        public void OutboundLinesAndStagedRowsTakeStockTogetherAndNeverOverdrawIt()
+        {
+            try
+            {
+                string inbound = PostedInbound("A", new DateTime(2030, 1, 5), k, 10m);
+                TDeclareRegOutMainDao outs = new TDeclareRegOutMainDao();
+                TDeclareRegOutDetailDao lines = new TDeclareRegOutDetailDao();
+                outs.Insert(new TDeclareRegOutMain { BusinessNo = k + "E", EmsNo = k, RegDate = new DateTime(2030, 3, 1) });
+                lines.Insert(new TDeclareRegOutDetail { BusinessNo = k + "E", GNo = k, Number = 6m });
+                lines.Insert(new TDeclareRegOutDetail { BusinessNo = k + "E", GNo = k, Number = 6m });
+                Assert.Equal("0", outs.ProtionOutIposMatch(Keys("BusinessNo", k + "E")));
+                Assert.Equal(new[] { inbound, null }, lines.SelectByFilter(new TDeclareRegOutDetail { BusinessNo = k + "E" }).Select(l => l.DepoInNo));
+                lines.UpdateDeclareStockLeftQty(k + "E", user.ToString());
+                Assert.Equal(4m, Line(inbound, k).LeftNumber);
+
+                // staged rows on the ledger line (3 + 2) and on the item (1 + 4) each go past the 4 left
+                DataTable rows = new DataTable();
+                foreach (string c in new[] { "BusinessNo", "DepoInNo", "GNo" }) rows.Columns.Add(c);
+                rows.Columns.Add("Number", typeof(decimal));
+                rows.Columns.Add("CreateBy", typeof(int));
+                rows.Rows.Add(k + "F", inbound, k, 3m, user);
+                rows.Rows.Add(k + "F", inbound, k, 2m, user);
+                rows.Rows.Add(k + "F", null, k, 1m, user);
+                rows.Rows.Add(k + "F", null, k, 4m, user);
+                TDeclareRegInMainDao staging = new TDeclareRegInMainDao();
+                Assert.True(staging.ImportSqlBulkCopy(rows, MapTable("BusinessNo", "DepoInNo", "GNo", "Number", "CreateBy")));
+                Assert.Equal("0", outs.DeclareRegOutTransDataCheck(Keys("CreateBy", user)));
+                DataRow[] errors = staging.GetDeclareTempTableError(Keys("CreateBy", user)).Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(new[] { 2m, 4m }, errors.Select(r => (decimal)r["Number"]));
+                Assert.All(errors, r => Assert.Equal("库存不足;", r["ErrorMsg"]));
+            }
+            finally
+            {
+                CleanUp();
+            }
+        }
+
+        [Fact]
         public void DepotInboundLinesAreLinkedToTheDeclaration()
         {
             try
