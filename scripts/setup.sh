@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 
-PACKAGES="mono-complete libgdiplus mariadb-server gcc libc6-dev pkg-config libfreetype-dev libfontconfig-dev fonts-noto-cjk libreoffice-writer-nogui libreoffice-calc-nogui libreoffice-impress-nogui"
+PACKAGES="mono-complete libgdiplus mariadb-server gcc libc6-dev pkg-config libfreetype-dev libfontconfig-dev libmariadb-dev fonts-noto-cjk libreoffice-writer-nogui libreoffice-calc-nogui libreoffice-impress-nogui"
 missing=""
 for p in $PACKAGES; do
   dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
@@ -42,9 +42,11 @@ if ! listening; then
   for i in $(seq 60); do listening && break; sleep 0.5; done
   listening || { cat .run/sqlserver.log; exit 1; }
 fi
-# Native stand-ins for FNTHEX32.DLL and winspool.drv (copied beside NORVATIA.dll by its build), and the
-# harness's printer (appSettings "Printer") "installed" as a folder under the stand-in spooler's root.
+# Native stand-ins for FNTHEX32.DLL and winspool.drv (copied beside NORVATIA.dll by its build) and for Oracle's
+# client library (stubs/oci/libclntsh.so, found through the LD_LIBRARY_PATH that test.sh and example.sh set),
+# and the harness's printer (appSettings "Printer") "installed" as a folder under the stand-in spooler's root.
 cc -shared -fPIC -O2 -o stubs/FNTHEX32/libFNTHEX32.so stubs/FNTHEX32/fnthex32.c $(pkg-config --cflags --libs freetype2 fontconfig)
 cc -shared -fPIC -O2 -o stubs/winspool/libwinspool.so stubs/winspool/winspool.c
+cc -shared -fPIC -O2 -o stubs/oci/libclntsh.so stubs/oci/oci.c $(pkg-config --cflags --libs libmariadb)
 printer=$(sed -n 's/.*key="Printer" value="\([^"]*\)".*/\1/p' 001_NORVATIAJobsTestProjects/App.config)
 mkdir -p "${WINSPOOL_DIR:-001_NORVATIAJobsTestProjects/bin/Debug/spool}/$printer"
