@@ -3,6 +3,8 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 scripts/setup.sh
+# Mono's System.Data.OracleClient loads Oracle's client library (libclntsh.so) from the library path: the stand-in.
+export LD_LIBRARY_PATH="$PWD/stubs/oci${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 dotnet build NORVATIA.sln
 dotnet test NORVATIA.sln --no-build --filter "FullyQualifiedName!~CusdeciCommonTests"
 # 003 names its files with backslash paths (PlugIn\CUSDECI\...), which MONO_IOMAP maps to folders. Mono 6.8 maps
