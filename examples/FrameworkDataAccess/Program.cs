@@ -8,7 +8,7 @@ using NORVATIA.Framework.DataAccess;
 namespace Examples
 {
     /// <summary>
-    /// 数据访问示例(SQL Server 替身): 查询, 事务(未提交即回滚), 结果集转 XML
+    /// 数据访问示例(SQL Server 替身): 查询, 事务(未提交即回滚), 结果集转 XML; Oracle(stubs/oci 替身): 参数查询, DataPager 分页
     /// </summary>
     class Program
     {
@@ -27,6 +27,18 @@ namespace Examples
                     new List<DbParameter> { db.CreateParameter("code", DbType.String, ParameterDirection.Input, "示例") }));
             }
             Console.WriteLine("rows after the rollback: " + db.ExecuteScalar(count));
+
+            Database ora = DatabaseFactory.CreateInstance("Oracle");
+            Func<string, DbType, object, DbParameter> p = (name, type, value) => ora.CreateParameter(name, type, ParameterDirection.Input, value);
+            for (int i = 1; i <= 3; i++)
+                ora.ExecuteNonQuery("INSERT INTO BarCode (参数代码, 备注1, 备注2, 打印数量) VALUES (:code, 'Y', :remark, :qty)",
+                    new List<DbParameter> { p("code", DbType.String, "示例"), p("remark", DbType.String, "货架" + i), p("qty", DbType.Int32, i) });
+            DataSet page = ora.DataPager("SELECT 备注2, 打印数量 FROM BarCode WHERE 参数代码=:code ORDER BY 序号",
+                new List<DbParameter> { p("code", DbType.String, "示例") }, 2, 2);
+            foreach (DataRow row in page.Tables[0].Rows)
+                Console.WriteLine("Oracle page 2 (2 a page): row " + row["n"] + ": " + row["备注2"] + ", " + row["打印数量"]);
+            Console.WriteLine("Oracle rows deleted: " + ora.ExecuteNonQuery("DELETE FROM BarCode WHERE 参数代码=:code",
+                new List<DbParameter> { p("code", DbType.String, "示例") }));
         }
     }
 }
