@@ -67,7 +67,7 @@ namespace NORVATIA.Framework.DataAccess
                         string fieldValue = reader[i].ToString();
                         if (xmlReg.IsMatch(fieldValue))
                         {
-                            itemBuilder.AppendFormat(ITEM_TEMPLETE, reader.GetName(i), "<![CDATA[" + fieldValue + "]]>");
+                            itemBuilder.AppendFormat(ITEM_TEMPLETE, reader.GetName(i), "<![CDATA[" + fieldValue.Replace("]]>", "]]]]><![CDATA[>") + "]]>");
                         }
                         else
                         {

@@ -253,7 +253,9 @@ namespace NORVATIA.Framework.DataAccess
             }
             catch (Exception ex)
             {
-                wrapper.Connection.Close();
+                //事务范围共享的连接留给事务范围关闭
+                if (System.Transactions.Transaction.Current == null)
+                    wrapper.Connection.Close();
                 throw ex;
             }
         }

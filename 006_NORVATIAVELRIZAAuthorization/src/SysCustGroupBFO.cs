@@ -185,7 +185,9 @@ namespace NORVATIA.VELRIZA.Authorization
                 {
                     continue;
                 }
-                item.CustGroup = space + "|-- " + item.CustGroup;
+                //树形名称不超过客户组名称的50个字符
+                string name = space + "|-- " + item.CustGroup;
+                item.CustGroup = name.Length > 50 ? name.Substring(0, 50) : name;
                 deptsAll.Add(item);
                 GetChildTree(thisID, lists, item, depth + 1, ref deptsAll);
             }

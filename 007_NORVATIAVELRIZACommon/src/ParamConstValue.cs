@@ -840,21 +840,21 @@ namespace NORVATIA.VELRIZA.Common
         public static ParamObj[] NORVATIA_FEEMARK = new ParamObj[] 
 		{
 			new ParamObj("1","运费率(百分比)"),
-			new ParamObj("2","YFL(BFB)"),
+			new ParamObj("2","每单位运费"),
 			new ParamObj("3","运费总价"),
 		};
         //保险费标记 1=保险费率 2=每单位保险费 3=保险费总价
         public static ParamObj[] NORVATIA_INSURMARK = new ParamObj[] 
 		{
 			new ParamObj("1","保险费率(百分比)"),
-			new ParamObj("2","BXFL(BFB)"),
+			new ParamObj("2","每单位保险费"),
 			new ParamObj("3","保险费总价"),
 		};
         //杂费标记 1=杂费率 2=每单位杂费 3=杂费总价
         public static ParamObj[] NORVATIA_OTHERMARK = new ParamObj[] 
 		{
 			new ParamObj("1","杂费率(百分比)"),
-			new ParamObj("2","ZFL(BFB)"),
+			new ParamObj("2","每单位杂费"),
 			new ParamObj("3","杂费总价"),
 		};
         //TT路径 1、信汇 2、电汇 3、票汇 4、付款交单 5、承兑交单 6、信用证 7、先出后结 8、先结后出 9、其他

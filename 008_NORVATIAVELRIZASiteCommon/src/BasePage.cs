@@ -1,4 +1,4 @@
-using DotNet.Framework.Common;
+﻿using DotNet.Framework.Common;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -374,10 +374,9 @@ namespace NORVATIA.VELRIZA.Site.Common
         protected bool GetModuleEdit()
         {
             bool hasEdit = false;
-            // The right is compared as a number rather than by its bits, so any value of 4 or more
-            // grants editing; for example 3 (view plus add) gives false, and 8 alone (delete)
-            // gives true.
-            if (right.Value >= 4)
+            // Only the edit bit (4) grants editing; for example 3 (view plus add) and 8 alone
+            // (delete) give false, 6 gives true.
+            if ((right.Value & 4) == 4)
             {
                 hasEdit = true;
             }

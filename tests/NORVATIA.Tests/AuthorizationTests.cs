@@ -464,8 +464,9 @@ namespace NORVATIA.Tests
             SysCustGroupBFO bfo = new SysCustGroupBFO();
             Func<string, string, int> add = (name, parent) => bfo.Insert(new SysCustGroup { CustGroup = name, Parentid = parent, Flag = "A", CreateBy = tag });
             int top = add(tag, "0"), a = add("甲", top.ToString()), a1 = add("甲一", a.ToString());
+            add(new string('长', 48), a1.ToString());
             IList<SysCustGroup> mine = bfo.GetEntityBy(new SysCustGroup { CreateBy = tag });
-            Assert.Equal(new[] { tag, "　|-- 甲", "　　|-- 甲一" }, SysCustGroupBFO.GetTree(mine).Select(g => g.CustGroup));
+            Assert.Equal(new[] { tag, "　|-- 甲", "　　|-- 甲一", "　　　|-- " + new string('长', 43) }, SysCustGroupBFO.GetTree(mine).Select(g => g.CustGroup));
             Assert.Equal(new[] { top }, SysCustGroupBFO.GetTree(bfo.GetEntityBy(new SysCustGroup { CreateBy = tag }), a).Select(g => g.Id));
 
             Assert.Equal(top, bfo.InsertFromCompany(new SysCustGroup { CustGroup = tag, Parentid = "0", LastUpdateBy = tag }));
@@ -475,7 +476,7 @@ namespace NORVATIA.Tests
             Assert.Equal(a, bfo.GetCustGroupByUser(u.ID).Single().Id);
             Assert.Equal(a, bfo.GetParentByCondition(new SysCustGroup { CustGroup = "甲", Parentid = top.ToString() }).Single().Id);
             Assert.True(bfo.Delete(a1));
-            Assert.Equal(3, bfo.GetAllCustGroup().Count(g => g.CreateBy == tag));
+            Assert.Equal(4, bfo.GetAllCustGroup().Count(g => g.CreateBy == tag));
         }
 
         [Fact]

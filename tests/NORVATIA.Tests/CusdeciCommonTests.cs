@@ -46,19 +46,25 @@ namespace NORVATIA.Tests
             File.Delete(name + ".CUSDECI");
             config.Close();
             Assert.False(File.Exists(name + ".CUSDECI"));
+
+            // a name without a folder is kept in the current directory
+            string plain = "cusdeci" + Guid.NewGuid().ToString("N");
+            new CConfig(plain).Open();
+            Assert.True(File.Exists(plain + ".CUSDECI"));
+            File.Delete(plain + ".CUSDECI");
         }
 
         [Fact]
-        public void ConfigBeforeOpenOrWithQuoteInKeyChangesNothing()
+        public void ConfigRefusesSetsItCannotStore()
         {
             CConfig config = new CConfig(NewConfigName());
             Assert.Equal("", config.GetProperty("User"));
-            config.SetProperty("User", "x");
+            Assert.Throws<Exception>(() => config.SetProperty("User", "x"));
             Assert.Throws<Exception>(() => config.RemoveProperty("User"));
 
             config.Open();
             Assert.False(config.HaveProPerty("User"));
-            config.SetProperty("O'Brien", "x");
+            Assert.ThrowsAny<System.Xml.XPath.XPathException>(() => config.SetProperty("O'Brien", "x"));
             Assert.Equal("", config.GetProperty("O'Brien"));
             Assert.ThrowsAny<System.Xml.XPath.XPathException>(() => config.RemoveProperty("O'Brien"));
         }

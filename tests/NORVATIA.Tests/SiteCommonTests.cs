@@ -124,6 +124,7 @@ namespace NORVATIA.Tests
             Assert.Contains("<span id=\"lblRight\">4 可编辑</span>", body);
             Assert.Contains("<input type=\"submit\" name=\"btnSave\" value=\"保存\" id=\"btnSave\" />", body);
             Assert.DoesNotContain(dept + "W1", body);
+            Assert.Contains("<span id=\"lblRight\">8 只读</span>", Get("/Default.aspx", SignIn(null, 8).Cookie).Body);
 
             Reply reply = Get("/Default.aspx", SignIn(null, null).Cookie);
             Assert.Equal(302, reply.Status);

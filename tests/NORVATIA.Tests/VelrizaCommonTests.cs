@@ -22,6 +22,9 @@ namespace NORVATIA.Tests
                 }
             }
             Assert.Equal("港币", ParamConstValue.GetNameByCode(ParamType.CURR, "110"));
+            Assert.Equal("每单位运费", ParamConstValue.GetNameByCode(ParamType.FEEMARK, "2"));
+            Assert.Equal("2", ParamConstValue.GetCodeByName(ParamType.INSURMARK, "每单位保险费"));
+            Assert.Equal("2", ParamConstValue.GetCodeByName(ParamType.OTHERMARK, "每单位杂费"));
             Assert.Equal("", ParamConstValue.GetNameByCode(ParamType.TRADEMODE, "110"));
             Assert.Equal("", ParamConstValue.GetNameByCode(ParamType.CURR, " "));
             Assert.Equal("", ParamConstValue.GetNameByCode((ParamType)99, "110"));

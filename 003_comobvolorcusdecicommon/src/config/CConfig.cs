@@ -24,7 +24,7 @@ namespace com.obvolor.cusdeci.common.config
         /// <summary>
         /// Appends ".CUSDECI" to the trimmed name. Everything before the last backslash becomes the
         /// directory that Open creates and Delete searches. A name with no backslash leaves that
-        /// directory "".
+        /// directory "", and the file is kept in the current directory.
         /// </summary>
         public CConfig(string strName)
         {
@@ -43,9 +43,10 @@ namespace com.obvolor.cusdeci.common.config
         {
             set
             {
-                // Only the file path changes; Open and Delete still use the directory taken from
-                // the constructor name.
+                // The directory that Open creates and Delete searches follows the new path.
                 m_strFilePath = value + ".CUSDECI";
+                int index = m_strFilePath.LastIndexOf("\\");
+                m_strPurePath = index != -1 ? m_strFilePath.Substring(0, index) : "";
             }
         }
 
@@ -55,8 +56,15 @@ namespace com.obvolor.cusdeci.common.config
         ~CConfig()
         {
             // If Close was not called first, unsaved changes are written when the object is
-            // finalized.
-            Close();
+            // finalized. A failed save is dropped here, since an exception on the finalizer
+            // thread would end the process.
+            try
+            {
+                Close();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         /// <summary>
@@ -73,7 +81,7 @@ namespace com.obvolor.cusdeci.common.config
                 if (!File.Exists(m_strFilePath))
                 {
                     // 将文件存储的路径提取出来
-                    if (!Directory.Exists(m_strPurePath))
+                    if (m_strPurePath != "" && !Directory.Exists(m_strPurePath))
                     {
                         Directory.CreateDirectory(m_strPurePath);
                     }
@@ -289,12 +297,13 @@ namespace com.obvolor.cusdeci.common.config
             }
             catch (Exception)
             {
-                // Never throws. On failure an existing entry is removed; with no open file nothing
-                // changes.
+                // On failure an existing entry is removed and the exception is passed on, so a
+                // value that was not stored (for example with no open file) is not taken as set.
                 if (HaveProPerty(strName))
                 {
                     RemoveProperty(strName);
                 }
+                throw;
             }
         }
 
