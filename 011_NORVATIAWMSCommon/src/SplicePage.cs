@@ -33,10 +33,12 @@ namespace NORVATIA.WMS.Common
             {
                 if (_DecimalColumns == null)
                 {
-                    _DecimalColumns = new StringCollection();
-                    _DecimalColumns.Add("Qty");
-                    _DecimalColumns.Add("QtySpec");
-                    _DecimalColumns.Add("VolumeNo");
+                    // Filled before it is published, so another thread never sees a part-filled list.
+                    StringCollection columns = new StringCollection();
+                    columns.Add("Qty");
+                    columns.Add("QtySpec");
+                    columns.Add("VolumeNo");
+                    _DecimalColumns = columns;
                 }
 
                 return _DecimalColumns;
@@ -52,8 +54,9 @@ namespace NORVATIA.WMS.Common
             {
                 if (_NoShowColumns == null)
                 {
-                    _NoShowColumns = new StringCollection();
-                    _NoShowColumns.Add("备注");
+                    StringCollection columns = new StringCollection();
+                    columns.Add("备注");
+                    _NoShowColumns = columns;
                 }
 
                 return _NoShowColumns;
@@ -64,14 +67,16 @@ namespace NORVATIA.WMS.Common
         /// </summary>
         public static StringCollection DepotCodeCreategno
         {
-            // A new collection is built on every read, so changes made by callers never persist.
+            // A new collection is built on every read, so changes made by callers never persist;
+            // each caller gets the list it filled itself.
             get
             {
-                _depotCodeCreategno = new StringCollection();
-                _depotCodeCreategno.Add("WL");
-                _depotCodeCreategno.Add("BS");
+                StringCollection rules = new StringCollection();
+                rules.Add("WL");
+                rules.Add("BS");
+                _depotCodeCreategno = rules;
 
-                return _depotCodeCreategno;
+                return rules;
             }
         }
         private static DataTable GetDataSource(Hashtable table, string gTyp)

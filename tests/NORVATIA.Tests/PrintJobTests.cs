@@ -60,7 +60,7 @@ namespace NORVATIA.Tests
             Directory.CreateDirectory(folder);
 
             string graphic = new Printer().TextToHex("库位:A01-02", "ABC", 20);
-            string zpl = "^XA" + graphic + "^FT320,170^XGABC,3,3^FS^XZ";
+            string zpl = "^XA" + graphic + "^FT320,170^XGABC,3,3^FS^FO20,20^FD库位A01^FS^XZ";
             Assert.True(RawPrinterHelper.SendStringToPrinter(printer, zpl));
             Assert.False(RawPrinterHelper.SendStringToPrinter("No Such Printer", zpl));
 

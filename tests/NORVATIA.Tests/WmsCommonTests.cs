@@ -218,7 +218,7 @@ namespace NORVATIA.Tests
                     "ppt/slide1.xml", "<sld" + string.Format(ns, "presentationml") + "><cSld><spTree/></cSld></sld>");
                 byte[] workbook = File.ReadAllBytes(xlsx);
 
-                new PdfHelper(dir).Convert(docx, xlsx, pptx);
+                new PdfHelper(dir).Convert(Path.Combine(dir, "README"), docx, xlsx, pptx);
                 foreach (string file in new[] { docx, xlsx, pptx })
                     Assert.Equal("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(file + ".pdf"), 0, 4));
                 Assert.Equal(workbook, File.ReadAllBytes(xlsx));

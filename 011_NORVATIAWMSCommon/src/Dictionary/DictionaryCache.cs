@@ -25,12 +25,14 @@ namespace NORVATIA.WMS.Common.Dictionary
         {
 
             // A missing key loads that type on first use, so a type not in the timer's list is
-            // still served.
-            if (Cache[type] == null)
+            // still served. The entry is read once, so a refresh that removes it meanwhile does not
+            // turn the result into null.
+            IList<TCode> list = (IList<TCode>)Cache[type];
+            if (list == null)
             {
-                LoadCode(type);
+                list = LoadCode(type);
             }
-            return (IList<TCode>)Cache[type];
+            return list;
         }
 
         private static void AddCache(string type, IList<TCode> dictionary)
@@ -69,12 +71,13 @@ namespace NORVATIA.WMS.Common.Dictionary
         /// 根据类型加载字典列表
         /// </summary>
         /// <param name="type"></param>
-        private static void LoadCode(string type)
+        private static IList<TCode> LoadCode(string type)
         {
             using (TCodeDao dao = new TCodeDao())
             {
                 IList<TCode> list = dao.GetByCodeType(type);
                 AddCache(type, list);
+                return list;
             }
         }
         /// <summary>

@@ -23,10 +23,12 @@ namespace NORVATIA.WMS.Common.Dictionary
             {
                 if (_RemoveColumns == null)
                 {
-                    _RemoveColumns = new StringCollection();
-                    _RemoveColumns.Add("行号");
-                    _RemoveColumns.Add("操作人");
-                    _RemoveColumns.Add("裁剪(1-是，0-否)");
+                    // Filled before it is published, so another thread never sees a part-filled list.
+                    StringCollection columns = new StringCollection();
+                    columns.Add("行号");
+                    columns.Add("操作人");
+                    columns.Add("裁剪(1-是，0-否)");
+                    _RemoveColumns = columns;
                 }
                 return _RemoveColumns;
             }

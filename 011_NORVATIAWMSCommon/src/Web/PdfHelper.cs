@@ -368,9 +368,8 @@ namespace NORVATIA.WMS.Common.Web
         private static string GetFileExtendName(string strFileFullName)
         {
             var fileinfo = new FileInfo(strFileFullName);
-            // Remove(0, 1) drops the leading dot; a file with no extension has an empty Extension,
-            // so this throws ArgumentOutOfRangeException.
-            return fileinfo.Extension.Remove(0, 1);
+            // TrimStart drops the leading dot; a file with no extension gives "".
+            return fileinfo.Extension.TrimStart('.');
         }
 
         #endregion

@@ -150,7 +150,7 @@ namespace NORVATIA.WMS.DataAccess.Inventory
         {
             // Only RegInNo is passed to the log and to the statement. The other fields on the
             // entity are not sent.
-            base.LogRuntimeSql("UpdateRegInMain", entity.RegInNo, entity.ModifyBy.ToString(), "修改", "正常出库");
+            base.LogRuntimeSql("UpdateRegInMain", entity.RegInNo, entity.ModifyBy.ToString(), "修改", "正常入库");
             // The affected-row count is not returned, so the caller cannot tell whether any header
             // matched.
             base.ExecuteUpdate("UpdateRegInMain", entity.RegInNo);

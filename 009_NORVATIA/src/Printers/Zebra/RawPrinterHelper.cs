@@ -168,8 +168,8 @@ namespace Printers.Zebra
 		{
 			IntPtr pBytes;
 			Int32 dwCount;
-			// How many characters are in the string?
-			dwCount = szString.Length;
+			// How many bytes does the string take in the ANSI code page?
+			dwCount = System.Text.Encoding.Default.GetByteCount(szString);
 			// Assume that the printer is expecting ANSI text, and then convert
 			// the string to ANSI text.
 			pBytes = Marshal.StringToCoTaskMemAnsi(szString);

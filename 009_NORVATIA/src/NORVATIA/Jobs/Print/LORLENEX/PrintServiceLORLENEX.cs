@@ -120,8 +120,8 @@ namespace NORVATIA.Jobs.Print.LORLENEX
                 {
                     if (dt.Rows[i]["区分编码"].ToString().Equals("库位"))
                     {
-                        // res keeps only the result of the last copy, so a row is marked done when
-                        // its final send succeeds, even if earlier copies failed.
+                        // res holds only when every copy was sent, so a row with a failed copy
+                        // stays pending.
                         bool res = false;
                         // Convert.ToUInt32 throws on a negative or non-numeric count. The query
                         // already excludes counts of 0 or less.
@@ -147,6 +147,8 @@ namespace NORVATIA.Jobs.Print.LORLENEX
                             filestr += ".png";
                             String path = FilePath + "\\" + filestr;  //二维码的本地绝对路径
                             img.Save(path, ImageFormat.Png);  //保存到本地路径中
+                            tmpImg.Dispose();
+                            img.Dispose();
 
 
                             string QRCaption = string.Empty;
@@ -164,7 +166,7 @@ namespace NORVATIA.Jobs.Print.LORLENEX
                             string str = string.Format(
 @"{0}{1}^FT320,170^XG{2},3,3^FS^XZ", QRCaption, FreeString, "ABC");
 
-                            res = RawPrinterHelper.SendStringToPrinter(NName, str);
+                            res = RawPrinterHelper.SendStringToPrinter(NName, str) && (j == 0 || res);
                         }
                         //打印成功后更新企业条码打印状态
                         if (res)
@@ -199,6 +201,8 @@ namespace NORVATIA.Jobs.Print.LORLENEX
                             filestr += ".png";
                             String path = FilePath + "\\" + filestr;  //二维码的本地绝对路径
                             img.Save(path, ImageFormat.Png);  //保存到本地路径中
+                            tmpImg.Dispose();
+                            img.Dispose();
 
 
                             string QRCaption = string.Empty;
@@ -210,7 +214,7 @@ namespace NORVATIA.Jobs.Print.LORLENEX
                             string str = string.Format(
 @"{0}{1}^FT320,170^XG{2},3,3^FS^XZ", QRCaption, FreeString, "NO");
 
-                            res = RawPrinterHelper.SendStringToPrinter(NName, str);
+                            res = RawPrinterHelper.SendStringToPrinter(NName, str) && (j == 0 || res);
                         }
                         //打印成功后更新企业条码打印状态
                         if (res)
@@ -244,6 +248,8 @@ namespace NORVATIA.Jobs.Print.LORLENEX
                             filestr += ".png";
                             String path = FilePath + "\\" + filestr;  //二维码的本地绝对路径
                             img.Save(path, ImageFormat.Png);  //保存到本地路径中
+                            tmpImg.Dispose();
+                            img.Dispose();
 
 
                             string QRCaption = string.Empty;
@@ -274,7 +280,7 @@ namespace NORVATIA.Jobs.Print.LORLENEX
                             ^FT20,580^XG{10},3,3^FS
                             ^XZ", QRCaption, ItemNoFreeString, "GNo", NumFreeString, "Num", SNFreeString, "SN", NameFreeString, "Name", ModelFreeString, "Model");
 
-                            res = RawPrinterHelper.SendStringToPrinter(NName, str);
+                            res = RawPrinterHelper.SendStringToPrinter(NName, str) && (j == 0 || res);
                         }
                         //打印成功后更新企业条码打印状态
                         if (res)

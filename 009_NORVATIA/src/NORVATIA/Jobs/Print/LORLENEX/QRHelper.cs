@@ -124,9 +124,11 @@ namespace NORVATIA.Jobs.Print.LORLENEX
 
             // The payload is turned into bytes with U, which is UTF-8 in the shown calls.
             Image img = qe.Encode(strData, U);
+            Image encoded = img;
             // The image is stretched to newW×newH without keeping the aspect ratio. Callers get
             // null if resizing fails.
             img = KiResizeImage(img, newW, newH, 0);
+            encoded.Dispose();
 
             return img;
         }

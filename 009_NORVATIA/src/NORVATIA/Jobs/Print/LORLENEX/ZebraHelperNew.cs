@@ -81,6 +81,7 @@ namespace NORVATIA.Jobs.Print.LORLENEX
                 ReturnString.Append("^FO5,60^XGR:ZONE.GRF^FS");
                 ReturnString.Append("^XZ");
             }
+            PreBitmap.Dispose();
             return ReturnString.ToString();
         }
 
@@ -144,6 +145,7 @@ namespace NORVATIA.Jobs.Print.LORLENEX
                 ReturnString.Append("^FO5,60^XGR:" + imgName + ".GRF^FS");
                 ReturnString.Append("^XZ");
             }
+            PreBitmap.Dispose();
             return ReturnString.ToString();
         }
         /// <summary>
@@ -210,6 +212,7 @@ namespace NORVATIA.Jobs.Print.LORLENEX
                     ReturnString.Append("^LH20,20");
                     ReturnString.Append(string.Format("^FO{0},{1}^XGR:{2}.GRF^FS", xtop, ytop, imgName));
                 }
+            PreBitmap.Dispose();
             return ReturnString.ToString();
         }
         /// <summary>
@@ -239,6 +242,7 @@ namespace NORVATIA.Jobs.Print.LORLENEX
                 filestr += ".png";
                 String path = filePath + "\\" + filestr;  //二维码的本地绝对路径
                 image.Save(path, ImageFormat.Png);
+                tmpImg.Dispose();
             }
             catch (Exception ex)
             {
