@@ -639,11 +639,11 @@ namespace DotNet.Framework.DataAccess
                     dbAdapter.Fill(ds);
 
                     int rowCount = 0;
-                    if (ds.Tables[0].Rows.Count > 0)
+                    if (ds.Tables[0].Rows.Count > 0 || start > 0)
                     {
                         // The count reuses the same open-ended mapped SQL and closes it with
-                        // "tx)". It only runs when the page has rows, so an empty page reports a
-                        // total of 0 even when earlier pages had rows.
+                        // "tx)". It is skipped only when the first page is empty, so a page past
+                        // the end still reports the total.
                         string sqlcount = string.Format(@" select  count(1)  All_rows  from ({0} ) tx) ", scope.IDbCommand.CommandText);
                         dbCommand.CommandText = sqlcount;
                         IDbDataAdapter dbAdaptercount = session.CreateDataAdapter(dbCommand);
@@ -976,13 +976,16 @@ namespace DotNet.Framework.DataAccess
             }
             // The batch size equals the row count, so all rows go in a single batch. The whole
             // load commits once on sqlTran, and any failure rolls everything back.
-            copy.BatchSize = dt.Rows.Count;
-            // mapDt is read here without the null check used above, so callers must always pass a
-            // mapping table. Each of its rows maps a TempField source column to a MapField
-            // destination column.
-            foreach (DataRow row in mapDt.Rows)
+            copy.BatchSize = dt == null ? 0 : dt.Rows.Count;
+            // Each row of mapDt maps a TempField source column to a MapField destination column.
+            // Without a mapping table the copy has no destination and fails inside the try, so the
+            // connection is still closed.
+            if (mapDt != null)
             {
-                copy.ColumnMappings.Add(row["TempField"].ToString(), row["MapField"].ToString());
+                foreach (DataRow row in mapDt.Rows)
+                {
+                    copy.ColumnMappings.Add(row["TempField"].ToString(), row["MapField"].ToString());
+                }
             }
             try
             {

@@ -52,12 +52,12 @@ namespace DotNet.Framework.DataAccess
 
         protected virtual int Update(ISqlMapper mMapper, string statementName, object obj)
         {
-            return mMapper.Delete(GetStatementName(statementName), obj);
+            return mMapper.Update(GetStatementName(statementName), obj);
         }
 
         protected virtual int Update(string statementName, object obj)
         {
-            return Delete(sqlMapper, statementName, obj);
+            return Update(sqlMapper, statementName, obj);
         }
 
         protected virtual int Delete(ISqlMapper mMapper, string statementName, object obj)
