@@ -1,4 +1,4 @@
-﻿using DotNet.Framework.Common;
+using DotNet.Framework.Common;
 using System;
 using System.Collections.Generic;
 using System.Web;
