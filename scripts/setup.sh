@@ -48,5 +48,5 @@ fi
 cc -shared -fPIC -O2 -o stubs/FNTHEX32/libFNTHEX32.so stubs/FNTHEX32/fnthex32.c $(pkg-config --cflags --libs freetype2 fontconfig)
 cc -shared -fPIC -O2 -o stubs/winspool/libwinspool.so stubs/winspool/winspool.c
 cc -shared -fPIC -O2 -o stubs/oci/libclntsh.so stubs/oci/oci.c $(pkg-config --cflags --libs libmariadb)
-printer=$(sed -n 's/.*key="Printer" value="\([^"]*\)".*/\1/p' 001_NORVATIAJobsTestProjects/App.config)
-mkdir -p "${WINSPOOL_DIR:-001_NORVATIAJobsTestProjects/bin/Debug/spool}/$printer"
+printer=$(sed -n 's/.*key="Printer" value="\([^"]*\)".*/\1/p' NORVATIA.Jobs.TestProjects/App.config)
+mkdir -p "${WINSPOOL_DIR:-NORVATIA.Jobs.TestProjects/bin/Debug/spool}/$printer"

@@ -3,8 +3,8 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 scripts/setup.sh
-dotnet build 001_NORVATIAJobsTestProjects/NORVATIA.Jobs.TestProjects.csproj -nologo -v q
-cd 001_NORVATIAJobsTestProjects/bin/Debug
+dotnet build NORVATIA.Jobs.TestProjects/NORVATIA.Jobs.TestProjects.csproj -nologo -v q
+cd NORVATIA.Jobs.TestProjects/bin/Debug
 mono NORVATIA.Jobs.TestProjects.exe
 printer=$(sed -n 's/.*key="Printer" value="\([^"]*\)".*/\1/p' NORVATIA.Jobs.TestProjects.exe.config)
 echo "spooled labels: ${WINSPOOL_DIR:-$PWD/spool}/$printer/"
