@@ -1,4 +1,4 @@
--- Tables of the authorization part (006, map 006_NORVATIAVELRIZAAuthorization/Maps/Authorization.xml).
+-- Tables of the authorization part (006, map NORVATIA.VELRIZA.Authorization/Maps/Authorization.xml).
 -- One table per entity, named after the class, one column per property. Flag: A/U/D = added/updated/deleted.
 -- Sys_Role_Right.ModuleId and sys_functions.MenuID hold sys_menu.ID; Sys_Dept_Ware.WareCode a T_DEPOT_INFO.DepotCode
 -- (WMS), SysCustGroupCust.Custid a T_CUST.Id (WMS).
