@@ -9,9 +9,8 @@ namespace NORVATIA.Jobs.TestProjects {
     class Program {
 
         static void Main(string[] args) {
-            // Cast to ServiceJobProvider selects its ExcuteJobCommand for one pass.
             PrintServiceLORLENEX prjob = new PrintServiceLORLENEX();
-            ((ServiceJobProvider)prjob).ExcuteJobCommand();
+            prjob.ExcuteJobCommand();
         }
     }
 
