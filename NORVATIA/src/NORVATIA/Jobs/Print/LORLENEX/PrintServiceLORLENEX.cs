@@ -82,7 +82,7 @@ namespace NORVATIA.Jobs.Print.LORLENEX
             LORLENEX_DB.AddInParameter(cmd, "id", DbType.AnsiString, id);
             using (TransactionScope ts = new TransactionScope())
             {
-                result = Convert.ToInt32(LORLENEX_DB.ExecuteNonQuery(cmd)) > 0;
+                result = LORLENEX_DB.ExecuteNonQuery(cmd) > 0;
                 if (result)
                 {
                     ts.Complete();
