@@ -174,14 +174,14 @@ namespace Printers.Zebra
 			// the string to ANSI text.
 			pBytes = Marshal.StringToCoTaskMemAnsi(szString);
 			// Send the converted ANSI string to the printer.
-			bool flag=false;
-			flag=SendBytesToPrinter(szPrinterName, pBytes, dwCount);
+			bool success=false;
+			success=SendBytesToPrinter(szPrinterName, pBytes, dwCount);
 			Marshal.FreeCoTaskMem(pBytes);
-			if (flag==true)
+			if (success==true)
 			{
-				flag=true;
+				success=true;
 			}
-			return flag;
+			return success;
 		}
 	}
 }
