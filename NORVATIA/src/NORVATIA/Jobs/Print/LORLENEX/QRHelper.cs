@@ -60,7 +60,7 @@ namespace NORVATIA.Jobs.Print.LORLENEX
             }
 
             Image img = qe.Encode(strData);
-            string filestr = System.DateTime.Now.ToString("yyyymmddhhmmssfff").ToString() + ".jpg";
+            string filestr = System.DateTime.Now.ToString("yyyymmddhhmmssfff") + ".jpg";
             return img;
 
         }
