@@ -39,12 +39,12 @@ namespace NORVATIA.Jobs.Services.Dataaccess
         {
             if (string.IsNullOrEmpty(keyName))
                 throw new ArgumentNullException("keyName不能为空");
-            string connStatus = string.Empty;
+            string connString = string.Empty;
             // The value read from settings is passed to AccessHelper unchanged as its connection
             // string.
-            if (SettingHelper.TryGet(keyName, out connStatus))
+            if (SettingHelper.TryGet(keyName, out connString))
             {
-                return new AccessHelper(connStatus);
+                return new AccessHelper(connString);
             }
             else
             {
