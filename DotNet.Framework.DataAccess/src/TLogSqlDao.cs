@@ -21,14 +21,12 @@ namespace DotNet.Framework.DataAccess
         {
             // The zero-based page index becomes a row offset. pageIndex 2 with pageSize 20 passes
             // offset 40.
-            DataTable dt = ExecuteQueryForDataSet("SelectTLogSqlList", hashtable, pageIndex * pageSize, pageSize, out recordCount);
-            return dt;
+            return ExecuteQueryForDataSet("SelectTLogSqlList", hashtable, pageIndex * pageSize, pageSize, out recordCount);
         }
 
         public DataTable ExportTLogSqlList(Hashtable hashtable)
         {
-            DataTable dt=ExecuteQueryForDataSet("ExportTLogSqlList", hashtable);
-            return dt;
+            return ExecuteQueryForDataSet("ExportTLogSqlList", hashtable);
         }
     }
 }
