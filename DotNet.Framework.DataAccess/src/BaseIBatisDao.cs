@@ -265,7 +265,7 @@ namespace DotNet.Framework.DataAccess
         /// <returns>是否成功</returns>
         protected bool ExecuteInsertCommand(string connStr, string tableName, DataTable dt)
         {
-            bool flag = false;
+            bool result = false;
             try
             {
                 using (SqlConnection connection = new SqlConnection(connStr))
@@ -290,10 +290,10 @@ namespace DotNet.Framework.DataAccess
                                 copy.ColumnMappings.Add(dt.Columns[i].ColumnName, dt.Columns[i].ColumnName);
                             }
                             copy.WriteToServer(dt);
-                            // flag becomes true only after WriteToServer returns. Any failure is
+                            // result becomes true only after WriteToServer returns. Any failure is
                             // rethrown rather than returning false, so callers see either true or
                             // an exception.
-                            flag = true;
+                            result = true;
                             transactionScoped.Complete();//提交本次操作事务
                         }
                     }
@@ -304,7 +304,7 @@ namespace DotNet.Framework.DataAccess
             {
                 throw ex;
             }
-            return flag;
+            return result;
 
         }
 
@@ -318,7 +318,7 @@ namespace DotNet.Framework.DataAccess
         /// <returns>是否成功</returns>
         protected bool ExecuteInsertCommandNew(string connStr, string tableName, DataTable dt)
         {
-            bool flag = false;
+            bool result = false;
             try
             {
                 using (SqlConnection connection = new SqlConnection(connStr))
@@ -359,7 +359,7 @@ namespace DotNet.Framework.DataAccess
                                 }
                             }
                             copy.WriteToServer(dt);
-                            flag = true;
+                            result = true;
                             transactionScoped.Complete();//提交本次操作事务
                         }
                     }
@@ -370,7 +370,7 @@ namespace DotNet.Framework.DataAccess
             {
                 throw ex;
             }
-            return flag;
+            return result;
 
         }
 
