@@ -785,8 +785,7 @@ namespace DotNet.Framework.DataAccess
                     }
                     // MyBatis.Net Statement 返回的IDbCommand 只有 Connection  Transaction  CommandText  Parameters 四个属性
                     // 返回的 CommandType CommandTimeout属性丢失;其它属性待定。
-                    string sql = scope.IDbCommand.CommandText;
-                    dbCommand.CommandText = sql; 
+                    dbCommand.CommandText = scope.IDbCommand.CommandText;
                     IDbDataAdapter dbAdapter = session.CreateDataAdapter(dbCommand);
                     dbAdapter.Fill(ds);
                 }
@@ -842,8 +841,7 @@ namespace DotNet.Framework.DataAccess
                    }
                    // MyBatis.Net Statement 返回的IDbCommand 只有 Connection  Transaction  CommandText  Parameters 四个属性
                    // 返回的 CommandType CommandTimeout属性丢失;其它属性待定。
-                   string sql = scope.IDbCommand.CommandText;
-                   dbCommand.CommandText = sql;
+                   dbCommand.CommandText = scope.IDbCommand.CommandText;
                    IDbDataAdapter dbAdapter = session.CreateDataAdapter(dbCommand);
                    dbAdapter.Fill(ds);
 
