@@ -322,15 +322,15 @@ namespace DotNet.Framework.DataAccess
                     // A command on a connection with a pending transaction has to carry that
                     // transaction, or ADO.NET refuses to run it.
                     if (request.Session.Transaction != null) selectCommand.Transaction = request.Session.Transaction;
-                    SqlParameter[] array = new SqlParameter[request.IDbCommand.Parameters.Count];
+                    SqlParameter[] commandParameters = new SqlParameter[request.IDbCommand.Parameters.Count];
                     for (int j = 0, k = request.IDbCommand.Parameters.Count; j < k; j++)
                     {
                         // Parameters are cloned because an ADO.NET parameter can belong to only
                         // one command's collection. The cast to SqlParameter ties this overload to
                         // SQL Server.
-                        array[j] = (SqlParameter)((ICloneable)request.IDbCommand.Parameters[j]).Clone();
+                        commandParameters[j] = (SqlParameter)((ICloneable)request.IDbCommand.Parameters[j]).Clone();
                     }
-                    foreach (SqlParameter p in array)
+                    foreach (SqlParameter p in commandParameters)
                     {
                         selectCommand.Parameters.Add(p);
                     }
@@ -389,12 +389,12 @@ namespace DotNet.Framework.DataAccess
                     selectCommand.CommandTimeout = request.IDbCommand.CommandTimeout;
                     selectCommand.Connection = request.Session.Connection;
                     if (request.Session.Transaction != null) selectCommand.Transaction = request.Session.Transaction;
-                    SqlParameter[] array = new SqlParameter[request.IDbCommand.Parameters.Count];
+                    SqlParameter[] commandParameters = new SqlParameter[request.IDbCommand.Parameters.Count];
                     for (int j = 0, k = request.IDbCommand.Parameters.Count; j < k; j++)
                     {
-                        array[j] = (SqlParameter)((ICloneable)request.IDbCommand.Parameters[j]).Clone();
+                        commandParameters[j] = (SqlParameter)((ICloneable)request.IDbCommand.Parameters[j]).Clone();
                     }
-                    foreach (SqlParameter p in array)
+                    foreach (SqlParameter p in commandParameters)
                     {
                         selectCommand.Parameters.Add(p);
                     }
@@ -464,12 +464,12 @@ namespace DotNet.Framework.DataAccess
                     if (request.Session.Transaction != null) selectCommand.Transaction = request.Session.Transaction;
                     // Parameters are kept as IDbDataParameter, so this overload is not tied to
                     // SqlClient.
-                    IDbDataParameter[] array = new IDbDataParameter[request.IDbCommand.Parameters.Count];
+                    IDbDataParameter[] commandParameters = new IDbDataParameter[request.IDbCommand.Parameters.Count];
                     for (int j = 0, k = request.IDbCommand.Parameters.Count; j < k; j++)
                     {
-                        array[j] = (IDbDataParameter)((ICloneable)request.IDbCommand.Parameters[j]).Clone();
+                        commandParameters[j] = (IDbDataParameter)((ICloneable)request.IDbCommand.Parameters[j]).Clone();
                     }
-                    foreach (IDbDataParameter p in array)
+                    foreach (IDbDataParameter p in commandParameters)
                     {
                         selectCommand.Parameters.Add(p);
                     }
@@ -555,12 +555,12 @@ namespace DotNet.Framework.DataAccess
                     selectCommand.CommandTimeout = request.IDbCommand.CommandTimeout;
                     selectCommand.Connection = request.Session.Connection;
                     if (request.Session.Transaction != null) selectCommand.Transaction = request.Session.Transaction;
-                    IDbDataParameter[] array = new IDbDataParameter[request.IDbCommand.Parameters.Count];
+                    IDbDataParameter[] commandParameters = new IDbDataParameter[request.IDbCommand.Parameters.Count];
                     for (int j = 0, k = request.IDbCommand.Parameters.Count; j < k; j++)
                     {
-                        array[j] = (IDbDataParameter)((ICloneable)request.IDbCommand.Parameters[j]).Clone();
+                        commandParameters[j] = (IDbDataParameter)((ICloneable)request.IDbCommand.Parameters[j]).Clone();
                     }
-                    foreach (IDbDataParameter p in array)
+                    foreach (IDbDataParameter p in commandParameters)
                     {
                         selectCommand.Parameters.Add(p);
                     }
@@ -636,12 +636,12 @@ namespace DotNet.Framework.DataAccess
                     selectCommand.Connection = request.Session.Connection;
                     if (request.Session.Transaction != null) selectCommand.Transaction = request.Session.Transaction;
 
-                    SqlParameter[] array = new SqlParameter[request.IDbCommand.Parameters.Count];
+                    SqlParameter[] commandParameters = new SqlParameter[request.IDbCommand.Parameters.Count];
                     for (int j = 0, k = request.IDbCommand.Parameters.Count; j < k; j++)
                     {
-                        array[j] = (SqlParameter)((ICloneable)request.IDbCommand.Parameters[j]).Clone();
+                        commandParameters[j] = (SqlParameter)((ICloneable)request.IDbCommand.Parameters[j]).Clone();
                     }
-                    foreach (SqlParameter p in array)
+                    foreach (SqlParameter p in commandParameters)
                     {
                         selectCommand.Parameters.Add(p);
                     }
