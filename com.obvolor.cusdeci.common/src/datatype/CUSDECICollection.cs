@@ -24,11 +24,11 @@ namespace com.obvolor.cusdeci.common.datatype
             // even if a match follows it.
             try
             {
-                foreach (ICUSDECIUnit contactsDataSet in this)
+                foreach (ICUSDECIUnit unit in this)
                 {
                     // The first match wins; IDs compare ordinally and case-sensitively.
-                    if (contactsDataSet.ID == ID)
-                        return contactsDataSet;
+                    if (unit.ID == ID)
+                        return unit;
                 }
             }
             catch { }
@@ -46,11 +46,11 @@ namespace com.obvolor.cusdeci.common.datatype
         {
             // Only the first equal value is removed. Returning right after Remove stops
             // enumeration of the changed list.
-            foreach (ConfigItem obj1 in this)
+            foreach (ConfigItem item in this)
             {
-                if (obj1.ConfigValue == obj.ConfigValue)
+                if (item.ConfigValue == obj.ConfigValue)
                 {
-                    this.Remove(obj1);
+                    this.Remove(item);
                     return;
                 }
             }
