@@ -10,8 +10,7 @@ namespace com.obvolor.cusdeci.common.config
         {
             System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
             Byte[] byteSource = encoding.GetBytes(strSource);
-            string strResult = Convert.ToBase64String(byteSource);
-            return strResult;
+            return Convert.ToBase64String(byteSource);
         }
         
         /// <summary>
@@ -21,8 +20,7 @@ namespace com.obvolor.cusdeci.common.config
         {
             Byte[] byteEncoded = Convert.FromBase64String(strEncoded);
             System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
-            string strResult = encoding.GetString(byteEncoded);
-            return strResult;
+            return encoding.GetString(byteEncoded);
         }
         
     }

@@ -215,12 +215,11 @@ namespace com.obvolor.cusdeci.common.datatype
         {
             try
             {
-                string confstr = strMnlHdRec;
                 // Segments after index 26 are ignored. With fewer than 27 segments, the
                 // IndexOutOfRangeException is caught. Fields up to the last present segment keep
                 // their values and the rest stay "". For example, "A|B" sets only whead_Mark and
                 // wmanual_No. A null string leaves every field "".
-                string[] sArray = confstr.Split('|');
+                string[] sArray = strMnlHdRec.Split('|');
                 // Positions map in the same order that ToString writes: 0 to whead_Mark through 26
                 // to manualFile.
                 whead_Mark = sArray[0];
