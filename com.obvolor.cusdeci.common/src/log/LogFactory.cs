@@ -32,10 +32,10 @@ namespace com.obvolor.cusdeci.common.log
 
 				// The log path is written into the first <param>, so param order in the file
 				// matters.
-				System.Xml.XmlElement root=(System.Xml.XmlElement)document.SelectNodes( "//param" )[0];
+				System.Xml.XmlElement firstParam=(System.Xml.XmlElement)document.SelectNodes( "//param" )[0];
 				string path=AppDomain.CurrentDomain.BaseDirectory+"PlugIn\\CUSDECI\\log\\error\\log";
 				path=path.Replace("\\","\\\\");
-				root.SetAttribute("value",path );
+				firstParam.SetAttribute("value",path );
 				document.Save(AppDomain.CurrentDomain.BaseDirectory+"PlugIn\\CUSDECI\\Conf\\log4net.config");
 
 				log4net.Config.DOMConfigurator.Configure(new System.IO.FileInfo(AppDomain.CurrentDomain.BaseDirectory+"PlugIn\\CUSDECI\\Conf\\log4net.config"));
