@@ -317,8 +317,7 @@ namespace NORVATIA.Framework.DataAccess
         {
             try
             {
-                int retval = command.ExecuteNonQuery();
-                return retval;
+                return command.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -330,8 +329,7 @@ namespace NORVATIA.Framework.DataAccess
         {
             try
             {
-                IDataReader retval = command.ExecuteReader(cmdBehavior);
-                return retval;
+                return command.ExecuteReader(cmdBehavior);
             }
             catch
             {
@@ -343,8 +341,7 @@ namespace NORVATIA.Framework.DataAccess
         {
             try
             {
-                object retval = command.ExecuteScalar();
-                return retval;
+                return command.ExecuteScalar();
             }
             catch (Exception ex)
             {
