@@ -404,9 +404,9 @@ namespace NORVATIA.VELRIZA.Authorization
             return userInfoDAO.GetUserInfo();
         }
 
-        public IList<sys_user_info> GetUserInfo(string a)
+        public IList<sys_user_info> GetUserInfo(string condition)
         {
-            return userInfoDAO.GetUserInfo(a);
+            return userInfoDAO.GetUserInfo(condition);
         }
     }
 
