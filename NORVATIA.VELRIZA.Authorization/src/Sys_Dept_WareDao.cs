@@ -16,26 +16,22 @@ namespace NORVATIA.VELRIZA.Authorization
 
         public Sys_Dept_Ware GetObject(Int32 Id)
         {
-            Sys_Dept_Ware obj = (Sys_Dept_Ware)GetModelById("GetSysDeptWareById", Id);
-            return obj;
+            return GetModelById("GetSysDeptWareById", Id);
         }
 
         public DataTable SelectSysDeptWareList(string deptId)
         {
-            DataTable dt = (DataTable)ExecuteQueryForDataSet("SelectSysDeptWareByDeptId", deptId);
-            return dt;
+            return ExecuteQueryForDataSet("SelectSysDeptWareByDeptId", deptId);
         }
 
         public int Update(Sys_Dept_Ware sysDeptWare)
         {
-            int result = (int)Update("UpdateSysDeptWare", sysDeptWare);
-            return result;
+            return Update("UpdateSysDeptWare", sysDeptWare);
         }
 
         public int DeleteByDeptId(string deptId)
         {
-            int result = Delete("DeleteSysDeptWare", deptId);
-            return result;
+            return Delete("DeleteSysDeptWare", deptId);
         }
 
         public void Insert(Sys_Dept_Ware sysDeptWare)
