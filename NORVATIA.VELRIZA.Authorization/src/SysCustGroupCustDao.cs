@@ -61,8 +61,7 @@ namespace NORVATIA.VELRIZA.Authorization
 
         public int DeleteCustGroupId(string custGroupId)
         {
-            int result = Delete("Delete_SysCustGroupCustByCustGroupId", custGroupId);
-            return result;
+            return Delete("Delete_SysCustGroupCustByCustGroupId", custGroupId);
         }
 
         public void Insert(SysCustGroupCust entity)

@@ -17,15 +17,13 @@ namespace NORVATIA.VELRIZA.Authorization
         public IList<Sys_Right> SelectSysRightList()
         {
 
-            var obj = GetList("SelectSysRight", null);
-            return obj;
+            return GetList("SelectSysRight", null);
         }
 
         public int GetUserRightEdit(Hashtable hashtable) {
 
             // Returns the integer value produced by the GetUserRightEdit statement.
-            var result = ExecuteQueryForObject<int>("GetUserRightEdit", hashtable);
-            return result;
+            return ExecuteQueryForObject<int>("GetUserRightEdit", hashtable);
         
         }
     }

@@ -19,8 +19,7 @@ namespace NORVATIA.VELRIZA.Authorization
 
         public Sys_Role_Right GetObject(Int32 recordId)
         {
-            var obj = ExecuteQueryForObject<Sys_Role_Right>("SelectBaseRoleRight", recordId);
-            return obj;
+            return ExecuteQueryForObject<Sys_Role_Right>("SelectBaseRoleRight", recordId);
         }
 
         public IList<Sys_Role_Right> GetAll()
@@ -30,8 +29,7 @@ namespace NORVATIA.VELRIZA.Authorization
 
         public DataTable GetActive(Hashtable hashtable)
         {
-            DataTable dt = ExecuteQueryForDataSet("SelectActiveBaseRoleRight", hashtable);
-            return dt;
+            return ExecuteQueryForDataSet("SelectActiveBaseRoleRight", hashtable);
         }
 
         public IList<Sys_Role_Right> GetRoleRightByUser(Int32 userId)
@@ -41,14 +39,12 @@ namespace NORVATIA.VELRIZA.Authorization
 
         public int Update(Sys_Role_Right sysRoleRight)
         {
-            int result = ExecuteUpdate("UpdateBaseRoleRight", sysRoleRight);
-            return result;
+            return ExecuteUpdate("UpdateBaseRoleRight", sysRoleRight);
         }
 
         public int Delete(Int32 recordId)
         {
-            int result = Delete("DeleteBaseRoleRight", recordId);
-            return result;
+            return Delete("DeleteBaseRoleRight", recordId);
         }
 
         /// <summary>
@@ -56,8 +52,7 @@ namespace NORVATIA.VELRIZA.Authorization
         /// </summary>
         public int DeleteBaseRoleRightByRoleId(Int32 roleId)
         {
-            int result = Delete("DeleteBaseRoleRightByRoleId", roleId);
-            return result;
+            return Delete("DeleteBaseRoleRightByRoleId", roleId);
         }
 
         public int Insert(Sys_Role_Right sysRoleRight)
