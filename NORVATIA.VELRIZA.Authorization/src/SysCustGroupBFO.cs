@@ -130,8 +130,8 @@ namespace NORVATIA.VELRIZA.Authorization
             List<SysCustGroup> deptsAll = new List<SysCustGroup>();
             if (list != null)
             {
-                var y = list.Where(o => o.Parentid == "0").OrderBy(o => o.Id);
-                GetTree(thisID, y, list, ref deptsAll);
+                var roots = list.Where(o => o.Parentid == "0").OrderBy(o => o.Id);
+                GetTree(thisID, roots, list, ref deptsAll);
             }
             return deptsAll;
         }
@@ -174,12 +174,12 @@ namespace NORVATIA.VELRIZA.Authorization
             {
                 space += "　";
             }
-            IEnumerable<SysCustGroup> list1 = lists.Where(o => o.Parentid == fid.Id.ToString()).OrderBy(o => o.Id);
-            if (list1 == null || list1.Count() == 0)
+            IEnumerable<SysCustGroup> children = lists.Where(o => o.Parentid == fid.Id.ToString()).OrderBy(o => o.Id);
+            if (children == null || children.Count() == 0)
             {
                 return;
             }
-            foreach (var item in list1)
+            foreach (var item in children)
             {
                 if (thisID > 0 && thisID == item.Id)
                 {
