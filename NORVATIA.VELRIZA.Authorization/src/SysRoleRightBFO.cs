@@ -79,14 +79,14 @@ namespace NORVATIA.VELRIZA.Authorization
         /// <returns></returns>
         public bool Update(Sys_Role_Right RoleRight)
         {
-            bool flag = false;
+            bool updated = false;
             using (SysRoleRightDao dao = new SysRoleRightDao())
             {
                 int count = dao.Update(RoleRight);
-                flag = count > 0;
+                updated = count > 0;
             }
 
-            return flag;
+            return updated;
         }
 
 
@@ -97,14 +97,14 @@ namespace NORVATIA.VELRIZA.Authorization
         /// <returns></returns>
         public bool Delete(Int32 RecordId)
         {
-            bool flag = false;
+            bool deleted = false;
             using (SysRoleRightDao dao = new SysRoleRightDao())
             {
                 int count = dao.Delete(RecordId);
-                flag = count > 0;
+                deleted = count > 0;
             }
 
-            return flag;
+            return deleted;
         }
 
         /// <summary>
