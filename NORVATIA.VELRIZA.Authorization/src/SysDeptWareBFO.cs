@@ -32,10 +32,10 @@ namespace NORVATIA.VELRIZA.Authorization
             DataSet ds = new DataSet();
             DataTable dt = dao.SelectSysDeptWareList(strDeptId);
             dt.TableName = "Selected";
-            DataTable dt2 = dao.SelectLeftWare(strDeptId);
-            dt2.TableName = "Left";
+            DataTable dtLeft = dao.SelectLeftWare(strDeptId);
+            dtLeft.TableName = "Left";
             ds.Tables.Add(dt.Copy());
-            ds.Tables.Add(dt2.Copy());
+            ds.Tables.Add(dtLeft.Copy());
             return ds;
         }
 
