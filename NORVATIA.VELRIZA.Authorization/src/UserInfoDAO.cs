@@ -49,10 +49,10 @@ namespace NORVATIA.VELRIZA.Authorization
         /// <returns></returns>
         public sys_user_info GetEntity(string companyId, string loginID)
         {
-            Hashtable hashtable = new Hashtable();
-            hashtable.Add("CompanyID", companyId);
-            hashtable.Add("LoginID", loginID);
-            return QueryForObject("select_sys_user_info_by_company", hashtable);
+            Hashtable ht = new Hashtable();
+            ht.Add("CompanyID", companyId);
+            ht.Add("LoginID", loginID);
+            return QueryForObject("select_sys_user_info_by_company", ht);
         }
 
         /// <summary>
@@ -72,10 +72,10 @@ namespace NORVATIA.VELRIZA.Authorization
         {
             // Both CompanyID and LoginID are passed. The statement used is the same one as in
             // GetEntity(companyId, loginID).
-            Hashtable hashtable = new Hashtable();
-            hashtable.Add("CompanyID", companyId);
-            hashtable.Add("LoginID", loginID);
-            return QueryForObject("select_sys_user_info_by_company", hashtable);
+            Hashtable ht = new Hashtable();
+            ht.Add("CompanyID", companyId);
+            ht.Add("LoginID", loginID);
+            return QueryForObject("select_sys_user_info_by_company", ht);
         }
 
         /// <summary>
