@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Text;
 using System.Web;
 using NORVATIA.WMS.DataAccess.BaseData;
-using NORVATIA.WMS.DataAccess.Base;
 using NORVATIA.WMS.Model.Declare;
 using NORVATIA.WMS.Model.BaseData;
 using System.Collections.Specialized;

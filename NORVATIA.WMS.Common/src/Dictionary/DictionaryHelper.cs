@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using NORVATIA.WMS.Model.Base;
 using NORVATIA.WMS.Common.Web;
 using NORVATIA.WMS.Model.BaseData;
 using System.Collections.Specialized;

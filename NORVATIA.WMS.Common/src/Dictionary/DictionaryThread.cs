@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using NORVATIA.WMS.DataAccess.Base;
 using NORVATIA.WMS.Model.BaseData;
 using NORVATIA.WMS.Common.Dictionary;
 using System.Configuration;
