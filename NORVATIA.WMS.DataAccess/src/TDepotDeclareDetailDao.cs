@@ -2,7 +2,6 @@ using System.Data;
 using System.Collections;
 using System.Collections.Generic;
 using IBatisNet.DataMapper;
-using DotNet.Framework.Common.Data;
 using DotNet.Framework.DataAccess;
 using NORVATIA.VELRIZA.Common;
 using NORVATIA.WMS.Model.Declare;

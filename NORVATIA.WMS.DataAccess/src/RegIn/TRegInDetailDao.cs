@@ -10,8 +10,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data.Common;
 
-using NORVATIA.WMS.Model.Receipt;
-
 namespace NORVATIA.WMS.DataAccess.RegIn
 {
     /// <summary>

@@ -5,7 +5,6 @@ using DotNet.Framework.DataAccess;
 using NORVATIA.VELRIZA.Common;
 using NORVATIA.WMS.Model.RegOut;
 using System.Collections;
-using NORVATIA.WMS.Model.Stream;
 
 namespace NORVATIA.WMS.DataAccess.RegOut
 {

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Collections;
 using IBatisNet.DataMapper;
-using DotNet.Framework.Common.Data;
 using DotNet.Framework.DataAccess;
 using NORVATIA.VELRIZA.Common;
 using NORVATIA.WMS.Model.WMSCheck;

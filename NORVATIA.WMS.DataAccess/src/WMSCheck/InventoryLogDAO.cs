@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using IBatisNet.DataMapper;
 using IBatisNet.Common;
-using DotNet.Framework.Common.Data;
 using DotNet.Framework.DataAccess;
 using NORVATIA.VELRIZA.Common;
 using NORVATIA.WMS.Model.WMSCheck;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using IBatisNet.DataMapper;
 using IBatisNet.Common;
 using IBatisNet.Common.Transaction;
-using DotNet.Framework.Common.Data;
 using DotNet.Framework.DataAccess;
 using NORVATIA.VELRIZA.Common;
 using NORVATIA.WMS.Model.WMSCheck;

@@ -1,7 +1,6 @@
 using System.Collections;
 using IBatisNet.DataMapper;
 using IBatisNet.Common;
-using DotNet.Framework.Common.Data;
 using DotNet.Framework.DataAccess;
 using NORVATIA.VELRIZA.Common;
 namespace NORVATIA.WMS.DataAccess.WMSCheck
