@@ -104,7 +104,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         /// <param name="entity">类型为：T_protiondeclare_head</param>
         public int Update(T_protiondeclare_head entity)
         {            
-            return Convert.ToInt32(base.ExecuteUpdate("update_T_protiondeclare_head", entity));
+            return base.ExecuteUpdate("update_T_protiondeclare_head", entity);
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         /// <returns></returns>
         public int UpdateStatus(Hashtable hashtable)
         {
-            return Convert.ToInt32(base.ExecuteUpdate("update_T_protiondeclare_Stauts", hashtable));
+            return base.ExecuteUpdate("update_T_protiondeclare_Stauts", hashtable);
         }
 
         /// <summary>
@@ -160,10 +160,6 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
             return dt;
         }
 
-        /// <summary>
-        /// Unlike Update and UpdateStatus, the affected-row count is returned as-is without
-        /// Convert.ToInt32.
-        /// </summary>
         public int UpdateTProtionDeclareHeadService(Hashtable table)
         {
             return base.ExecuteUpdate("UpdateTProtionDeclareHeadService", table);
