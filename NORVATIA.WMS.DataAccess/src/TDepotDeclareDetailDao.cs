@@ -28,8 +28,7 @@ namespace NORVATIA.WMS.DataAccess {
         public TDepotDeclareDetail GetObject(int objKey) {
             // Returns whatever the "GetTDepotDeclareDetailById" statement maps for this key; the
             // key is passed as a bare int, not wrapped in a table.
-            TDepotDeclareDetail key = this.GetModelById("GetTDepotDeclareDetailById", objKey);
-            return key;
+            return this.GetModelById("GetTDepotDeclareDetailById", objKey);
         }
 
         /// <summary>
@@ -39,8 +38,7 @@ namespace NORVATIA.WMS.DataAccess {
         public IList<TDepotDeclareDetail> GetAll() {
             // Passes null as the parameter object, so the "SelectTDepotDeclareDetail" statement
             // must not depend on any filter value.
-            IList<TDepotDeclareDetail> key = this.GetList("SelectTDepotDeclareDetail", null);
-            return key;
+            return this.GetList("SelectTDepotDeclareDetail", null);
         }
 
         /// <summary>
@@ -51,8 +49,7 @@ namespace NORVATIA.WMS.DataAccess {
         public IList<TDepotDeclareDetail> SelectByFilter(TDepotDeclareDetail depotDeclareDetail) {
             // The filter entity itself is the parameter object, so the statement reads its
             // non-empty properties as conditions.
-            IList<TDepotDeclareDetail> key = this.GetList("SelectByFilterTDepotDeclareDetail", depotDeclareDetail);
-            return key;
+            return this.GetList("SelectByFilterTDepotDeclareDetail", depotDeclareDetail);
         }
 
         /// <summary>

@@ -45,8 +45,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         {
             // The offset is pageIndex * pageSize, with a zero-based pageIndex: page 0 starts at
             // row 0.
-            DataTable sku = base.ExecuteQueryForDataSet("SelectTDeclareHsCodeList", hashtable, (pageIndex * pageSize), pageSize, out recordCount);
-            return sku;
+            return base.ExecuteQueryForDataSet("SelectTDeclareHsCodeList", hashtable, (pageIndex * pageSize), pageSize, out recordCount);
         }
 
 
@@ -59,9 +58,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         {
             // Reuses the paged list statement without an offset or limit, so the export contains
             // every matching row.
-            DataTable sku = base.ExecuteQueryForDataSet("SelectTDeclareHsCodeList", hashtable);
-
-            return sku;
+            return base.ExecuteQueryForDataSet("SelectTDeclareHsCodeList", hashtable);
         }
 
         /// <summary>
@@ -116,8 +113,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         {
             // The whole entity is passed as the parameter object. The result is the matching
             // record, or whatever the helper returns when there is none.
-            TDeclareHsCode declareHsCode2 = base.GetModelById("CheckDeclareHsCodeExists", declareHsCode);
-            return declareHsCode2;
+            return base.GetModelById("CheckDeclareHsCodeExists", declareHsCode);
         }
 
         /// <summary>

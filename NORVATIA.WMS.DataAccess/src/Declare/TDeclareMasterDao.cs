@@ -54,8 +54,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         public DataTable SelectTDeclareMasterList(Hashtable hashtable, int pageSize, int pageIndex, out int recordCount)
         {
             // Zero-based paging: pageIndex 2 with pageSize 15 skips 30 rows.
-            DataTable cusTDeclareMaster = base.ExecuteQueryForDataSet("SelectTDeclareMasterList", hashtable, (pageIndex * pageSize), pageSize, out recordCount);
-            return cusTDeclareMaster;
+            return base.ExecuteQueryForDataSet("SelectTDeclareMasterList", hashtable, (pageIndex * pageSize), pageSize, out recordCount);
         }
 
 

@@ -58,8 +58,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         {
             // Another unpaged detail list for the same inbound number, through a different
             // statement.
-            DataTable sku = base.ExecuteQueryForDataSet("SelectTDeclareRegInDetailList", inDepoNo);
-            return sku;
+            return base.ExecuteQueryForDataSet("SelectTDeclareRegInDetailList", inDepoNo);
         }
 
         /// <summary>
@@ -69,8 +68,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         /// <returns>保税进库明细列表</returns>                
         public System.Data.DataTable SelectDeclareRegInDetail(Hashtable hashtable)
         {
-            DataTable list = base.ExecuteQueryForDataSet("SelectDeclareRegInDetail", hashtable);
-            return list;
+            return base.ExecuteQueryForDataSet("SelectDeclareRegInDetail", hashtable);
         }
 
         /// <summary>
@@ -81,8 +79,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         public TDeclareRegInDetail Select_storage(Hashtable hashtable)
         {
             // Returns one detail row, typed through the generic object query.
-            TDeclareRegInDetail inventoryJournal = base.ExecuteQueryForObject<TDeclareRegInDetail>("Select_storage", hashtable);
-            return inventoryJournal;
+            return base.ExecuteQueryForObject<TDeclareRegInDetail>("Select_storage", hashtable);
         }
 
         /// <summary>
@@ -149,8 +146,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         public TDeclareRegInDetail CheckExists(TDeclareRegInDetail declareRegInDetail)
         {
             // Returns the existing detail, or the query's no-row result when there is no match.
-            TDeclareRegInDetail declareRegInDetail2 = base.QueryForObject("CheckExistsDeclareRegInDetail", declareRegInDetail);
-            return declareRegInDetail2;
+            return base.QueryForObject("CheckExistsDeclareRegInDetail", declareRegInDetail);
         }
 
         /// <summary>
@@ -187,8 +183,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         public System.Data.DataTable QueryDeclareRegInDetail(Hashtable table, int PageSize, int CurrentPageIndex, out int recordCount)
         {
             // The offset is PageSize * CurrentPageIndex, zero-based: page 1 of 25 skips 25 rows.
-            DataTable sku = base.ExecuteQueryForDataSet("QueryDeclareRegInDetail", table, (PageSize * CurrentPageIndex), PageSize, out recordCount);
-            return sku;
+            return base.ExecuteQueryForDataSet("QueryDeclareRegInDetail", table, (PageSize * CurrentPageIndex), PageSize, out recordCount);
         }
 
         /// <summary>

@@ -53,8 +53,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         public TDeclareRegOutDetail Select_storage(Hashtable hashtable)
         {
             // Uses the outbound statement "Select_storage_out", not the inbound "Select_storage".
-            TDeclareRegOutDetail inventoryJournal = base.ExecuteQueryForObject<TDeclareRegOutDetail>("Select_storage_out", hashtable);
-            return inventoryJournal;
+            return base.ExecuteQueryForObject<TDeclareRegOutDetail>("Select_storage_out", hashtable);
         }
         /// <summary>
         /// 按条件查询

@@ -22,8 +22,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         {
             // The key is an int here, unlike the string key used by
             // TDeclareRegOutMainDao.GetObject.
-            TDeclareStockDetail declareRegOutMain = base.GetModelById("GetTDeclareStockDetailById", objKey);
-            return declareRegOutMain;
+            return base.GetModelById("GetTDeclareStockDetailById", objKey);
         }
 
         public DataTable SelectTDeclareStockDetailList(Hashtable hashtable, int pageSize, int pageIndex, out int recordCount)

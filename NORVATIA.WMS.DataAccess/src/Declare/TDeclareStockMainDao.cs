@@ -20,8 +20,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         #endregion
         public TDeclareStockMain GetObject(int objKey)
         {
-            TDeclareStockMain declareRegOutMain = base.GetModelById("GetTDeclareStockMainById", objKey);
-            return declareRegOutMain;
+            return base.GetModelById("GetTDeclareStockMainById", objKey);
         }
 
 
@@ -29,8 +28,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         {
             // This lookup and GetTDeclareStockMainByInDepoNo both take a pre-entry number but use
             // different statements. Keep callers on the one whose result shape they expect.
-            TDeclareStockMain declareRegOutMain = base.GetModelById("GetIndepo_No", Indepo_No);
-            return declareRegOutMain;
+            return base.GetModelById("GetIndepo_No", Indepo_No);
         }
         /// <summary>
         /// 根据预录入编号获取对象
@@ -39,8 +37,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         /// <returns></returns>
         public TDeclareStockMain GetTDeclareStockMainByInDepoNo(string inDepoNo)
         {
-            TDeclareStockMain declareRegOutMain = base.GetModelById("GetTDeclareStockMainByInDepoNo", inDepoNo);
-            return declareRegOutMain;
+            return base.GetModelById("GetTDeclareStockMainByInDepoNo", inDepoNo);
         }
 
         public DataTable SelectTDeclareStockMainList(Hashtable hashtable, int pageSize, int pageIndex, out int recordCount)

@@ -20,8 +20,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
 
         public TDepotDeclareMain GetDepotDeclareMain(int id)
         {
-            TDepotDeclareMain inspectionApply = base.GetModelById("GetTDepotDeclareMainById", id);
-            return inspectionApply;
+            return base.GetModelById("GetTDepotDeclareMainById", id);
         }
         public DataTable SelectTDepotDeclareMainList(Hashtable hashtable, int pageSize, int pageIndex, out int recordCount)
         {

@@ -52,8 +52,7 @@ namespace NORVATIA.WMS.DataAccess.Inventory
         {
             // pageIndex is zero-based. The skip count is pageIndex * pageSize, so pageSize 20 with
             // pageIndex 2 skips 40 rows and returns rows 41 to 60.
-            DataTable inventoryMain = base.ExecuteQueryForDataSet("SelectInventoryMainList", hashtable, pageIndex * pageSize, pageSize, out recordCount);
-            return inventoryMain;
+            return base.ExecuteQueryForDataSet("SelectInventoryMainList", hashtable, pageIndex * pageSize, pageSize, out recordCount);
         }
 
         /// <summary>

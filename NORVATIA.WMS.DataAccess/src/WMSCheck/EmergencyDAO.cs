@@ -25,8 +25,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         public Emergency select_EmergencyByID(string id)
         {
             // Returns null when no incident matches the id.
-            Emergency key = this.GetModelById("select_EmergencyByID", id);
-            return key;
+            return this.GetModelById("select_EmergencyByID", id);
         }
 
         /// <summary>

@@ -37,8 +37,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
 
         public IList<InventoryLog> select_InventoryLogAll(Hashtable table)
         {
-            IList<InventoryLog> entity = this.GetList("select_InventoryLogAll", table);
-            return entity;
+            return this.GetList("select_InventoryLogAll", table);
         }
 
         /// <summary>

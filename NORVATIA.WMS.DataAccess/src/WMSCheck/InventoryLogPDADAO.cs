@@ -36,8 +36,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
 
         public IList<InventoryLogPDA> select_InventoryLogAll(Hashtable table)
         {
-            IList<InventoryLogPDA> entity = this.GetList("select_InventoryLogAllPDA", table);
-            return entity;
+            return this.GetList("select_InventoryLogAllPDA", table);
         }
 
         /// <summary>

@@ -25,15 +25,13 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         {
             // The hashtable is passed where an id is expected, so the statement reads its keys as
             // named parameters.
-            LORLENEX_RegIn_Head key = this.GetModelById("select_LORLENEX_RegIn_HeadByid", ht);
-            return key;
+            return this.GetModelById("select_LORLENEX_RegIn_HeadByid", ht);
         }
 
         public LORLENEX_RegIn_Head select_LORLENEX_RegIn_HeadByEApproval_N0(Hashtable ht)
         {
             // Returns null when no head matches.
-            LORLENEX_RegIn_Head key = base.QueryForObject("select_LORLENEX_RegIn_HeadByEApproval_N0", ht);
-            return key;
+            return base.QueryForObject("select_LORLENEX_RegIn_HeadByEApproval_N0", ht);
         }
 
         public string select_EApproval_N0(Hashtable ht)
@@ -55,22 +53,19 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         {
             // A null result means the business number does not exist yet. A non-null result means
             // it is already taken.
-            LORLENEX_RegIn_Head key = base.QueryForObject("Check_Business_No", ht);
-            return key;
+            return base.QueryForObject("Check_Business_No", ht);
         }
 
         public LORLENEX_RegIn_Head GetHeadBuuseNo(Hashtable ht)
         {
-            LORLENEX_RegIn_Head key = base.QueryForObject("GetHeadBuuseNo", ht);
-            return key;
+            return base.QueryForObject("GetHeadBuuseNo", ht);
         }
 
         public LORLENEX_RegIn_Head select_LORLENEX_RegIn_Head_id(int id)
         {
             // Queries by int id through QueryForObject rather than GetModelById; the result is
             // null when nothing matches.
-            LORLENEX_RegIn_Head key = base.QueryForObject("select_LORLENEX_RegIn_Head_id", id);
-            return key;
+            return base.QueryForObject("select_LORLENEX_RegIn_Head_id", id);
         }
 
         public List<LORLENEX_RegIn_Head> select_entity_de(Hashtable table)

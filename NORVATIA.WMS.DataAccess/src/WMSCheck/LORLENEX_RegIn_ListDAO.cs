@@ -21,8 +21,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         public LORLENEX_RegIn_List select_LORLENEX_RegIn_List(string id)
         {
             // Returns null when no line matches the id.
-            LORLENEX_RegIn_List key = this.GetModelById("select_LORLENEX_RegIn_List", id);
-            return key;
+            return this.GetModelById("select_LORLENEX_RegIn_List", id);
         }
         #endregion
 
@@ -91,15 +90,13 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         public LORLENEX_RegIn_List select_LORLENEX_RegIn_List_id(int id)
         {//实物产品目录 
             // Same statement as the hashtable overload, but with a bare int key.
-            LORLENEX_RegIn_List key = this.GetModelById("select_LORLENEX_RegIn_List_id", id);
-            return key;
+            return this.GetModelById("select_LORLENEX_RegIn_List_id", id);
 
         }
 
         public LORLENEX_RegIn_List select_LORLENEX_RegIn_List_id(Hashtable table)
         {
-            LORLENEX_RegIn_List key = this.GetModelById("select_LORLENEX_RegIn_List_id", table);
-            return key;
+            return this.GetModelById("select_LORLENEX_RegIn_List_id", table);
         }
 
         public DataTable select_LORLENEX_RegIn_List_No(string id)
@@ -143,8 +140,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         public LORLENEX_RegIn_List GetinDepoNo(string inDepoNo)
         {
             // Null means no line has this inbound number.
-            LORLENEX_RegIn_List key = base.QueryForObject("GetinDepoNo", inDepoNo);
-            return key;
+            return base.QueryForObject("GetinDepoNo", inDepoNo);
         }
 
         /// <summary>
@@ -258,8 +254,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
 
         public LORLENEX_RegIn_List select_List_en(Hashtable table)
         {//查询海关产品目录
-            LORLENEX_RegIn_List key = base.QueryForObject("select_List_en", table);
-            return key;
+            return base.QueryForObject("select_List_en", table);
         }
         #endregion
 
