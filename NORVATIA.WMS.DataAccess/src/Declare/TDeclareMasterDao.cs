@@ -124,7 +124,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         public bool CheckIsExistSame(TDeclareMaster obj)
         {
             // Defaults to false, so the check reports "no duplicate" when no row comes back.
-            bool flag = false;
+            bool isExist = false;
 
             Hashtable table = new Hashtable();
             table.Add("Emsno", obj.Emsno);
@@ -142,9 +142,9 @@ namespace NORVATIA.WMS.DataAccess.Declare
             {
                 // Only a count of exactly "0" means no duplicate. Any other value, such as "2",
                 // gives true.
-                flag = myDt.Rows[0]["cnt"].ToString() == "0" ? false : true;
+                isExist = myDt.Rows[0]["cnt"].ToString() == "0" ? false : true;
             }
-            return flag;
+            return isExist;
         }
 
         public TDeclareMaster GetTDeclareMaster(Hashtable table)

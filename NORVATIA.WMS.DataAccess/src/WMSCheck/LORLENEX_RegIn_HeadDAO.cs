@@ -36,12 +36,12 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
 
         public string select_EApproval_N0(Hashtable ht)
         {
-            string a = "";
+            string eApprovalNo = "";
             // Only the first row's EApproval_N0 is used. No row returns an empty string, not null.
-            DataTable an = base.ExecuteQueryForDataSet("select_EApproval_N0", ht);
-            if (an != null && an.Rows.Count > 0)
-                a = an.Rows[0]["EApproval_N0"].ToString(); ;
-            return a;
+            DataTable dt = base.ExecuteQueryForDataSet("select_EApproval_N0", ht);
+            if (dt != null && dt.Rows.Count > 0)
+                eApprovalNo = dt.Rows[0]["EApproval_N0"].ToString();
+            return eApprovalNo;
         }
 
         /// <summary>

@@ -222,17 +222,17 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         {
             // Starts as an empty list. The result is always replaced by one of the two queries
             // below.
-            IList<LORLENEX_RegIn_List> key = new List<LORLENEX_RegIn_List>();
+            IList<LORLENEX_RegIn_List> list = new List<LORLENEX_RegIn_List>();
             // True runs "selectGNo"; false runs "selectGNo_1".
             if (st)
             {
-                key = this.GetList("selectGNo", table);
+                list = this.GetList("selectGNo", table);
             }
             else
             {
-                key = this.GetList("selectGNo_1", table);
+                list = this.GetList("selectGNo_1", table);
             }
-            return key;
+            return list;
         }
         #endregion
 
@@ -240,16 +240,16 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         public IList<LORLENEX_RegIn_List> select_entity(Hashtable table, bool ST)
         {
             // True reads the product catalogue statement; false reads the plain line list.
-            IList<LORLENEX_RegIn_List> key = null;
+            IList<LORLENEX_RegIn_List> list = null;
             if (ST)
             {//查询产品目录
-                key = this.GetList("select_entity", table);
+                list = this.GetList("select_entity", table);
             }
             else
             {
-                key = this.GetList("select_List", table);
+                list = this.GetList("select_List", table);
             }
-            return key;
+            return list;
         }
 
         public LORLENEX_RegIn_List select_List_en(Hashtable table)

@@ -136,13 +136,13 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         /// <returns></returns>
         public int select(Hashtable ht)
         {
-            ReginStockLog a = new ReginStockLog();
+            ReginStockLog stockLog = new ReginStockLog();
             int id = 0;
             // Returns the plan id, or 0 when no row matches or its id is not positive.
-            a = QueryForObject("select", ht);
-            if (a != null && a.id > 0)
+            stockLog = QueryForObject("select", ht);
+            if (stockLog != null && stockLog.id > 0)
             {
-                id = a.id;
+                id = stockLog.id;
             }
             return id;
         }
