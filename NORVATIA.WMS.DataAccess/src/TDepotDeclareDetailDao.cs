@@ -2,7 +2,6 @@ using System.Data;
 using System.Collections;
 using System.Collections.Generic;
 using IBatisNet.DataMapper;
-using DotNet.Framework.Common.Data;
 using DotNet.Framework.DataAccess;
 using NORVATIA.VELRIZA.Common;
 using NORVATIA.WMS.Model.Declare;
@@ -29,8 +28,7 @@ namespace NORVATIA.WMS.DataAccess {
         public TDepotDeclareDetail GetObject(int objKey) {
             // Returns whatever the "GetTDepotDeclareDetailById" statement maps for this key; the
             // key is passed as a bare int, not wrapped in a table.
-            TDepotDeclareDetail key = this.GetModelById("GetTDepotDeclareDetailById", objKey);
-            return key;
+            return this.GetModelById("GetTDepotDeclareDetailById", objKey);
         }
 
         /// <summary>
@@ -40,8 +38,7 @@ namespace NORVATIA.WMS.DataAccess {
         public IList<TDepotDeclareDetail> GetAll() {
             // Passes null as the parameter object, so the "SelectTDepotDeclareDetail" statement
             // must not depend on any filter value.
-            IList<TDepotDeclareDetail> key = this.GetList("SelectTDepotDeclareDetail", null);
-            return key;
+            return this.GetList("SelectTDepotDeclareDetail", null);
         }
 
         /// <summary>
@@ -52,8 +49,7 @@ namespace NORVATIA.WMS.DataAccess {
         public IList<TDepotDeclareDetail> SelectByFilter(TDepotDeclareDetail depotDeclareDetail) {
             // The filter entity itself is the parameter object, so the statement reads its
             // non-empty properties as conditions.
-            IList<TDepotDeclareDetail> key = this.GetList("SelectByFilterTDepotDeclareDetail", depotDeclareDetail);
-            return key;
+            return this.GetList("SelectByFilterTDepotDeclareDetail", depotDeclareDetail);
         }
 
         /// <summary>

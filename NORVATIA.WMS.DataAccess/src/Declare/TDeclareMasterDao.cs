@@ -54,8 +54,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         public DataTable SelectTDeclareMasterList(Hashtable hashtable, int pageSize, int pageIndex, out int recordCount)
         {
             // Zero-based paging: pageIndex 2 with pageSize 15 skips 30 rows.
-            DataTable cusTDeclareMaster = base.ExecuteQueryForDataSet("SelectTDeclareMasterList", hashtable, (pageIndex * pageSize), pageSize, out recordCount);
-            return cusTDeclareMaster;
+            return base.ExecuteQueryForDataSet("SelectTDeclareMasterList", hashtable, (pageIndex * pageSize), pageSize, out recordCount);
         }
 
 
@@ -125,7 +124,7 @@ namespace NORVATIA.WMS.DataAccess.Declare
         public bool CheckIsExistSame(TDeclareMaster obj)
         {
             // Defaults to false, so the check reports "no duplicate" when no row comes back.
-            bool flag = false;
+            bool isExist = false;
 
             Hashtable table = new Hashtable();
             table.Add("Emsno", obj.Emsno);
@@ -143,9 +142,9 @@ namespace NORVATIA.WMS.DataAccess.Declare
             {
                 // Only a count of exactly "0" means no duplicate. Any other value, such as "2",
                 // gives true.
-                flag = myDt.Rows[0]["cnt"].ToString() == "0" ? false : true;
+                isExist = myDt.Rows[0]["cnt"].ToString() == "0" ? false : true;
             }
-            return flag;
+            return isExist;
         }
 
         public TDeclareMaster GetTDeclareMaster(Hashtable table)

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Collections;
 using IBatisNet.DataMapper;
-using DotNet.Framework.Common.Data;
 using DotNet.Framework.DataAccess;
 using NORVATIA.VELRIZA.Common;
 using NORVATIA.WMS.Model.WMSCheck;
@@ -26,8 +25,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         public Emergency select_EmergencyByID(string id)
         {
             // Returns null when no incident matches the id.
-            Emergency key = this.GetModelById("select_EmergencyByID", id);
-            return key;
+            return this.GetModelById("select_EmergencyByID", id);
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using IBatisNet.DataMapper;
 using IBatisNet.Common;
-using DotNet.Framework.Common.Data;
 using DotNet.Framework.DataAccess;
 using NORVATIA.VELRIZA.Common;
 using NORVATIA.WMS.Model.WMSCheck;
@@ -38,8 +37,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
 
         public IList<InventoryLog> select_InventoryLogAll(Hashtable table)
         {
-            IList<InventoryLog> entity = this.GetList("select_InventoryLogAll", table);
-            return entity;
+            return this.GetList("select_InventoryLogAll", table);
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using IBatisNet.DataMapper;
 using IBatisNet.Common;
-using DotNet.Framework.Common.Data;
 using DotNet.Framework.DataAccess;
 using NORVATIA.VELRIZA.Common;
 using NORVATIA.WMS.Model.WMSCheck;
@@ -37,8 +36,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
 
         public IList<InventoryLogPDA> select_InventoryLogAll(Hashtable table)
         {
-            IList<InventoryLogPDA> entity = this.GetList("select_InventoryLogAllPDA", table);
-            return entity;
+            return this.GetList("select_InventoryLogAllPDA", table);
         }
 
         /// <summary>

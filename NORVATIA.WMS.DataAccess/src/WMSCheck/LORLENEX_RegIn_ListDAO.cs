@@ -2,7 +2,6 @@ using System.Data;
 using System.Collections;
 using System.Collections.Generic;
 using IBatisNet.DataMapper;
-using DotNet.Framework.Common.Data;
 using DotNet.Framework.DataAccess;
 using NORVATIA.VELRIZA.Common;
 using NORVATIA.WMS.Model.WMSCheck;
@@ -22,8 +21,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         public LORLENEX_RegIn_List select_LORLENEX_RegIn_List(string id)
         {
             // Returns null when no line matches the id.
-            LORLENEX_RegIn_List key = this.GetModelById("select_LORLENEX_RegIn_List", id);
-            return key;
+            return this.GetModelById("select_LORLENEX_RegIn_List", id);
         }
         #endregion
 
@@ -92,15 +90,13 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         public LORLENEX_RegIn_List select_LORLENEX_RegIn_List_id(int id)
         {//实物产品目录 
             // Same statement as the hashtable overload, but with a bare int key.
-            LORLENEX_RegIn_List key = this.GetModelById("select_LORLENEX_RegIn_List_id", id);
-            return key;
+            return this.GetModelById("select_LORLENEX_RegIn_List_id", id);
 
         }
 
         public LORLENEX_RegIn_List select_LORLENEX_RegIn_List_id(Hashtable table)
         {
-            LORLENEX_RegIn_List key = this.GetModelById("select_LORLENEX_RegIn_List_id", table);
-            return key;
+            return this.GetModelById("select_LORLENEX_RegIn_List_id", table);
         }
 
         public DataTable select_LORLENEX_RegIn_List_No(string id)
@@ -144,8 +140,7 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         public LORLENEX_RegIn_List GetinDepoNo(string inDepoNo)
         {
             // Null means no line has this inbound number.
-            LORLENEX_RegIn_List key = base.QueryForObject("GetinDepoNo", inDepoNo);
-            return key;
+            return base.QueryForObject("GetinDepoNo", inDepoNo);
         }
 
         /// <summary>
@@ -227,17 +222,17 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         {
             // Starts as an empty list. The result is always replaced by one of the two queries
             // below.
-            IList<LORLENEX_RegIn_List> key = new List<LORLENEX_RegIn_List>();
+            IList<LORLENEX_RegIn_List> list = new List<LORLENEX_RegIn_List>();
             // True runs "selectGNo"; false runs "selectGNo_1".
             if (st)
             {
-                key = this.GetList("selectGNo", table);
+                list = this.GetList("selectGNo", table);
             }
             else
             {
-                key = this.GetList("selectGNo_1", table);
+                list = this.GetList("selectGNo_1", table);
             }
-            return key;
+            return list;
         }
         #endregion
 
@@ -245,22 +240,21 @@ namespace NORVATIA.WMS.DataAccess.WMSCheck
         public IList<LORLENEX_RegIn_List> select_entity(Hashtable table, bool ST)
         {
             // True reads the product catalogue statement; false reads the plain line list.
-            IList<LORLENEX_RegIn_List> key = null;
+            IList<LORLENEX_RegIn_List> list = null;
             if (ST)
             {//查询产品目录
-                key = this.GetList("select_entity", table);
+                list = this.GetList("select_entity", table);
             }
             else
             {
-                key = this.GetList("select_List", table);
+                list = this.GetList("select_List", table);
             }
-            return key;
+            return list;
         }
 
         public LORLENEX_RegIn_List select_List_en(Hashtable table)
         {//查询海关产品目录
-            LORLENEX_RegIn_List key = base.QueryForObject("select_List_en", table);
-            return key;
+            return base.QueryForObject("select_List_en", table);
         }
         #endregion
 
