@@ -55,7 +55,7 @@ namespace NORVATIA.WMS.Model.RegIn
                 // Up to 70 characters are accepted. An issue line's RegIn_No has no limit, so a
                 // longer value copied from there would throw here.
                 if ((value != null) && (value.Length > 70))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for RegInNo", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for RegInNo", value, value.ToString());
                 _regin_no=value;
             }
 			get{return _regin_no;}
@@ -67,7 +67,7 @@ namespace NORVATIA.WMS.Model.RegIn
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for GCode", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for GCode", value, value.ToString());
                 _g_code=value;
             }
 			get{return _g_code;}
@@ -81,7 +81,7 @@ namespace NORVATIA.WMS.Model.RegIn
                 // G_Name allows 100 characters, twice the 50 allowed for the code fields around
                 // it.
                 if ((value != null) && (value.Length > 100))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for GName", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for GName", value, value.ToString());
                 _g_name=value;
             }
 			get{return _g_name;}
@@ -93,7 +93,7 @@ namespace NORVATIA.WMS.Model.RegIn
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Color", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Color", value, value.ToString());
                 _color=value;
             }
 			get{return _color;}
@@ -105,7 +105,7 @@ namespace NORVATIA.WMS.Model.RegIn
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for PackNo", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for PackNo", value, value.ToString());
                 _pack_no=value;
             }
 			get{return _pack_no;}
@@ -117,7 +117,7 @@ namespace NORVATIA.WMS.Model.RegIn
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Volume", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Volume", value, value.ToString());
                 _volume=value;
             }
 			get{return _volume;}
@@ -129,7 +129,7 @@ namespace NORVATIA.WMS.Model.RegIn
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Model", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Model", value, value.ToString());
                 _model=value;
             }
 			get{return _model;}
@@ -141,7 +141,7 @@ namespace NORVATIA.WMS.Model.RegIn
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Norms", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Norms", value, value.ToString());
                 _norms=value;
             }
 			get{return _norms;}
@@ -153,7 +153,7 @@ namespace NORVATIA.WMS.Model.RegIn
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for CylNo", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for CylNo", value, value.ToString());
                 _cyl_no=value;
             }
 			get{return _cyl_no;}
@@ -174,7 +174,7 @@ namespace NORVATIA.WMS.Model.RegIn
 		{
 			set{
                 if ((value != null) && (value.Length > 30))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Unit", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Unit", value, value.ToString());
                 _unit=value;
             }
 			get{return _unit;}
@@ -187,7 +187,7 @@ namespace NORVATIA.WMS.Model.RegIn
 			set{
                 // 10 characters pass and 11 throw.
                 if ((value != null) && (value.Length > 10))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for UnitCode", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for UnitCode", value, value.ToString());
                 _unitcode=value;
             }
 			get{return _unitcode;}
@@ -216,7 +216,7 @@ namespace NORVATIA.WMS.Model.RegIn
 			set{
                 // The limit is 50 here, half the 100 allowed on TRegOutDetail.G_DepotCode.
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for GDepotCode", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for GDepotCode", value, value.ToString());
                 _g_depotcode=value;
             }
 			get{return _g_depotcode;}
@@ -238,7 +238,7 @@ namespace NORVATIA.WMS.Model.RegIn
 		{
 			set{
                 if ((value != null) && (value.Length > 255))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Remark", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Remark", value, value.ToString());
                 _remark=value;
             }
 			get{return _remark;}

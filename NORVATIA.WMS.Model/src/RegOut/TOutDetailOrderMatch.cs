@@ -53,7 +53,7 @@ namespace NORVATIA.WMS.Model.RegOut
                 // The limit is inclusive: 50 characters are accepted, 51 throw
                 // ArgumentOutOfRangeException.
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Color", (object) value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Color", value, value.ToString());
                 _color=value;
             }
 			get{return _color;}
@@ -67,7 +67,7 @@ namespace NORVATIA.WMS.Model.RegOut
                 // The batch limit here is 30, while Cyl_No on TRegOutDetail and TRegInDetail
                 // allows 50. A 40-character batch fits a detail line but throws here.
                 if ((value != null) && (value.Length > 30))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Cylno", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Cylno", value, value.ToString());
                 _cylno=value;
             }
 			get{return _cylno;}
@@ -87,7 +87,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 30))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for OutMatchType", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for OutMatchType", value, value.ToString());
                 _outmatchtype=value;
             }
 			get{return _outmatchtype;}
@@ -108,7 +108,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{ 
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for DepotCode", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for DepotCode", value, value.ToString());
                 _depotcode=value;
             }
 			get{return _depotcode;}

@@ -63,7 +63,7 @@ namespace NORVATIA.WMS.Model.RegOut
                 // Up to 70 characters are accepted here, but TRegOutMain.RegOutNo throws above 30.
                 // A 40-character order number can sit on a line yet cannot be set on its header.
                 if ((value != null) && (value.Length > 70))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for RegOutNo", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for RegOutNo", value, value.ToString());
                 _regout_no = value;
             }
             get { return _regout_no; }
@@ -86,7 +86,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for GCode", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for GCode", value, value.ToString());
                 _g_code=value;
             }
 			get{return _g_code;}
@@ -98,7 +98,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 100))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for GName", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for GName", value, value.ToString());
                 _g_name=value;
             }
 			get{return _g_name;}
@@ -110,7 +110,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Color", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Color", value, value.ToString());
                 _color=value;
             }
 			get{return _color;}
@@ -122,7 +122,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for PackNo", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for PackNo", value, value.ToString());
                 _pack_no=value;
             }
 			get{return _pack_no;}
@@ -134,7 +134,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Volume", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Volume", value, value.ToString());
                 _volume=value;
             }
 			get{return _volume;}
@@ -146,7 +146,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Model", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Model", value, value.ToString());
                 _model=value;
             }
 			get{return _model;}
@@ -158,7 +158,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Norms", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Norms", value, value.ToString());
                 _norms=value;
             }
 			get{return _norms;}
@@ -172,7 +172,7 @@ namespace NORVATIA.WMS.Model.RegOut
                 // The limit is 50 here but 30 on TOutDetailOrderMatch.Cylno. A batch between 31
                 // and 50 characters passes here and throws there.
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for CylNo", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for CylNo", value, value.ToString());
                 _cyl_no=value;
             }
 			get{return _cyl_no;}
@@ -193,7 +193,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 30))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Unit", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Unit", value, value.ToString());
                 _unit=value;
             }
 			get{return _unit;}
@@ -206,7 +206,7 @@ namespace NORVATIA.WMS.Model.RegOut
 			set{
                 // UnitCode is the tightest field on the line: 10 characters pass, 11 throw.
                 if ((value != null) && (value.Length > 10))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for UnitCode", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for UnitCode", value, value.ToString());
                 _unitcode=value;
             }
 			get{return _unitcode;}
@@ -236,7 +236,7 @@ namespace NORVATIA.WMS.Model.RegOut
                 // The limit is 100 here but 50 on TRegInDetail.G_DepotCode. A 60-character value
                 // fits an issue line and throws on a receipt line.
                 if ((value != null) && (value.Length > 100))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for GDepotCode", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for GDepotCode", value, value.ToString());
                 _g_depotcode=value;
             }
 			get{return _g_depotcode;}
@@ -246,7 +246,7 @@ namespace NORVATIA.WMS.Model.RegOut
 			set{
                 // Null passes. 255 characters pass and 256 throw.
                 if ((value != null) && (value.Length > 255))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Remark", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Remark", value, value.ToString());
                 _remark=value;
             }
 			get{return _remark;}

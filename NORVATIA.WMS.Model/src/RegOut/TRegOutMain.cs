@@ -53,7 +53,7 @@ namespace NORVATIA.WMS.Model.RegOut
                 // Only 30 characters fit here. TRegOutDetail.RegOutNo accepts up to 70, so a
                 // header limits its lines' order numbers in practice, not the reverse.
                 if ((value != null) && (value.Length > 30))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for RegOutNo", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for RegOutNo", value, value.ToString());
                 _regout_no=value;
             }
 			get{return _regout_no;}
@@ -67,7 +67,7 @@ namespace NORVATIA.WMS.Model.RegOut
                 // Only length is checked. Any code outside the listed ones is accepted if it has
                 // 30 characters or fewer.
                 if ((value != null) && (value.Length > 30))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for RegOutType", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for RegOutType", value, value.ToString());
                 _regout_type=value;
             }
 			get{return _regout_type;}
@@ -95,7 +95,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 30))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for BusinessNo", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for BusinessNo", value, value.ToString());
                 _business_no=value;
             }
 			get{return _business_no;}
@@ -107,7 +107,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 30))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for ConfirmNo", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for ConfirmNo", value, value.ToString());
                 _confirmno=value;
             }
 			get{return _confirmno;}
@@ -119,7 +119,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 30))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for CustCode", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for CustCode", value, value.ToString());
                 _custcode=value;
             }
 			get{return _custcode;}
@@ -131,7 +131,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for CustName", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for CustName", value, value.ToString());
                 _custname=value;
             }
 			get{return _custname;}
@@ -143,7 +143,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for GTo", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for GTo", value, value.ToString());
                 _g_to=value;
             }
 			get{return _g_to;}
@@ -155,7 +155,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 30))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for OrderNo", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for OrderNo", value, value.ToString());
                 _order_no=value;
             }
 			get{return _order_no;}
@@ -168,7 +168,7 @@ namespace NORVATIA.WMS.Model.RegOut
 			set{
                 // DepotCode allows 20 characters here but 50 on TOutDetailOrderMatch.DepotCode.
                 if ((value != null) && (value.Length > 20))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for DepotCode", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for DepotCode", value, value.ToString());
                 _depot_code=value;
             }
 			get{return _depot_code;}
@@ -177,7 +177,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 50))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for DepotName", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for DepotName", value, value.ToString());
                 _depot_name=value;
             }
 			get{return _depot_name;}
@@ -191,7 +191,7 @@ namespace NORVATIA.WMS.Model.RegOut
                 // Only length is checked. A status outside the listed set is accepted if it has 20
                 // characters or fewer.
                 if ((value != null) && (value.Length > 20))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for RegOutStatus", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for RegOutStatus", value, value.ToString());
                 _regout_status=value;
             }
 			get{return _regout_status;}
@@ -203,7 +203,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 20))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for GTypeCode", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for GTypeCode", value, value.ToString());
                 _g_typecode=value;
             }
 			get{return _g_typecode;}
@@ -224,7 +224,7 @@ namespace NORVATIA.WMS.Model.RegOut
 		{
 			set{
                 if ((value != null) && (value.Length > 255))
-                    throw new System.ArgumentOutOfRangeException("Invalid value for Remark", (object)value, value.ToString());
+                    throw new System.ArgumentOutOfRangeException("Invalid value for Remark", value, value.ToString());
                 _remark=value;
             }
 			get{return _remark;}
