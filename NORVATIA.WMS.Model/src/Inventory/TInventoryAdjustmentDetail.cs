@@ -55,20 +55,20 @@ namespace NORVATIA.WMS.Model.Inventory
             _model = null;
             _norms = null;
             _cyl_no = null;
-            _qty = new decimal?();
+            _qty = null;
             _unit = null;
-            _qtyspec = new decimal?();
-            _volumeno = new int?();
-            _left_qty = new decimal?();
-            _relation_flag = new int?();
+            _qtyspec = null;
+            _volumeno = null;
+            _left_qty = null;
+            _relation_flag = null;
             _remark = null;
-            _create_by = new int?();
-            _modify_by = new int?();
-            _create_dt = new DateTime?();
-            _modify_dt = new DateTime?();
-            _preout_qty = new decimal?();
+            _create_by = null;
+            _modify_by = null;
+            _create_dt = null;
+            _modify_dt = null;
+            _preout_qty = null;
             _unit_code = null;
-            _regindetailid = new int?();
+            _regindetailid = null;
         }
         #endregion
 

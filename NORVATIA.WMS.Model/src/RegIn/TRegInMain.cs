@@ -55,8 +55,7 @@ namespace NORVATIA.WMS.Model.RegIn
             // RegInDateB is not nullable, so an unset header reports DateTime.MinValue rather than
             // null. Callers cannot tell "no date" apart from a real date by a null check.
             _regin_date_b = new DateTime();
-            // new DateTime?() is null, the same as leaving the field unassigned.
-            _regin_date_a = new DateTime?();
+            _regin_date_a = null;
             _business_no = null;
             _confirm_no = null;
             _cust_code = null;
@@ -67,25 +66,25 @@ namespace NORVATIA.WMS.Model.RegIn
             _depot_name = null;
             _g_typecode = null;
             _regin_status = null;
-            _relation_flag = new int?();
-            _modify_by = new int?();
+            _relation_flag = null;
+            _modify_by = null;
             _remark1 = null;
-            _create_by = new int?();
-            _create_dt = new DateTime?();
-            _modify_dt = new DateTime?();
-            _del_flag = new int?();
+            _create_by = null;
+            _create_dt = null;
+            _modify_dt = null;
+            _del_flag = null;
             _remark2 = null;
             _remark3 = null;
             // The volume and weight totals start at 0 rather than null. Adding lines to them works
             // without a null check, because 0 + x gives x while null + x gives null.
-            _totalvolume_v = new decimal?(0m);
-            _totalweight_n = new decimal?(0m);
-            _totalweight_g = new decimal?(0m);
-            _split_flag = new int?();
+            _totalvolume_v = 0m;
+            _totalweight_n = 0m;
+            _totalweight_g = 0m;
+            _split_flag = null;
             // TotalQty and TotalCnt start null, unlike the totals above. Nullable arithmetic on
             // them yields null until they are assigned.
-            _totalQty = new decimal?();
-            _totalCnt = new int?();
+            _totalQty = null;
+            _totalCnt = null;
         }
         #endregion
 

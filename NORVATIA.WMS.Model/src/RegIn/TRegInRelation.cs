@@ -25,9 +25,9 @@ namespace NORVATIA.WMS.Model.RegIn
         public TRegInRelation()
         {
             _regin_no = null;
-            _relation_flag = new int?();
-            _create_by = new int?();
-            _create_dt = new DateTime?();
+            _relation_flag = null;
+            _create_by = null;
+            _create_dt = null;
             _remark = null;
         }
         #endregion

@@ -38,17 +38,17 @@ namespace NORVATIA.WMS.Model.RegIn
             _regin_no = null;
             _g_name = null;
             _g_code = null;
-            _volume = new decimal?();
-            _weight_n = new decimal?();
-            _weight_g = new decimal?();
-            _shareflag = new int?();
+            _volume = null;
+            _weight_n = null;
+            _weight_g = null;
+            _shareflag = null;
             _remark = null;
             _remark1 = null;
             _remark2 = null;
-            _create_by = new int?();
-            _modify_by = new int?();
-            _create_dt = new DateTime?();
-            _modify_dt = new DateTime?();
+            _create_by = null;
+            _modify_by = null;
+            _create_dt = null;
+            _modify_dt = null;
         }
         #endregion
 

@@ -59,24 +59,24 @@ namespace NORVATIA.WMS.Model.RegIn
             _model = null;
             _norms = null;
             _cyl_no = null;
-            _qty = new decimal?();
+            _qty = null;
             _unit = null;
             _unit_code = null;
-            _qtyspec = new decimal?();
-            _volumeno = new int?();
+            _qtyspec = null;
+            _volumeno = null;
             _remark = null;
             _g_depotcode = null;
-            _volume_v = new decimal?();
-            _weight_g = new decimal?();
-            _weight_n = new decimal?();
-            _left_volume_v = new decimal?();
-            _left_weight_g = new decimal?();
-            _left_weight_n = new decimal?();
-            _create_by = new int?();
-            _modify_by = new int?();
-            _create_dt = new DateTime?();
-            _modify_dt = new DateTime?();
-            _regindetailid = new int?();
+            _volume_v = null;
+            _weight_g = null;
+            _weight_n = null;
+            _left_volume_v = null;
+            _left_weight_g = null;
+            _left_weight_n = null;
+            _create_by = null;
+            _modify_by = null;
+            _create_dt = null;
+            _modify_dt = null;
+            _regindetailid = null;
         }
         #endregion
 
