@@ -1,5 +1,4 @@
 using NORVATIA.Jobs.Print.LORLENEX;
-using NORVATIA.Jobs.Services.Common;
 
 
 namespace NORVATIA.Jobs.TestProjects {
