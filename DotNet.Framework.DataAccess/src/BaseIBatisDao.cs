@@ -187,7 +187,7 @@ namespace DotNet.Framework.DataAccess
         /// <param name="menuName">菜单名称</param>
        public  void LogRuntimeSql(string statementName,Object paramObject,string userId,string operationType,string menuName)
         {
-            ISqlMapper mapper = this.sqlMapper as ISqlMapper;
+            ISqlMapper mapper = this.sqlMapper;
 
             bool closeConnection = false;
             ISqlMapSession session = mapper.LocalSession;
@@ -485,7 +485,7 @@ namespace DotNet.Framework.DataAccess
         {
             statementName = GetStatementName(statementName); //全名 model.***.statement名称
 
-            ISqlMapper mapper = this.sqlMapper as ISqlMapper;
+            ISqlMapper mapper = this.sqlMapper;
 
             bool closeConnection = false;
             ISqlMapSession session = mapper.LocalSession;
@@ -521,7 +521,7 @@ namespace DotNet.Framework.DataAccess
 
                         // Parameters are cloned because one parameter object cannot belong to two
                         // command collections at once.
-                        commandParameters[i] = (SqlParameter)((System.ICloneable)((IList)scope.IDbCommand.Parameters)[i]).Clone();
+                        commandParameters[i] = (SqlParameter)((System.ICloneable)scope.IDbCommand.Parameters[i]).Clone();
                     }
 
                     foreach (SqlParameter parameter in commandParameters)
@@ -585,7 +585,7 @@ namespace DotNet.Framework.DataAccess
         {
             statementName = GetStatementName(statementName); //全名 model.***.statement名称
 
-            ISqlMapper mapper = this.sqlMapper as ISqlMapper;
+            ISqlMapper mapper = this.sqlMapper;
 
             bool closeConnection = false;
             ISqlMapSession session = mapper.LocalSession;
@@ -616,7 +616,7 @@ namespace DotNet.Framework.DataAccess
                     for (int i = 0, n = scope.IDbCommand.Parameters.Count; i < n; i++)
                     {
 
-                        commandParameters[i] = (IDbDataParameter)((System.ICloneable)((IList)scope.IDbCommand.Parameters)[i]).Clone();
+                        commandParameters[i] = (IDbDataParameter)((System.ICloneable)scope.IDbCommand.Parameters[i]).Clone();
                     }
 
                     foreach (IDbDataParameter parameter in commandParameters)
@@ -678,7 +678,7 @@ namespace DotNet.Framework.DataAccess
         {
             statementName = GetStatementName(statementName); //全名 model.***.statement名称
 
-            ISqlMapper mapper = this.sqlMapper as ISqlMapper;
+            ISqlMapper mapper = this.sqlMapper;
 
             bool closeConnection = false;
             ISqlMapSession session = mapper.LocalSession;
@@ -709,7 +709,7 @@ namespace DotNet.Framework.DataAccess
 
                     for (int i = 0, n = scope.IDbCommand.Parameters.Count; i < n; i++)
                     {
-                      commandParameters [i] = (IDbDataParameter)((System.ICloneable)((IList)scope.IDbCommand.Parameters)[i]).Clone();
+                      commandParameters [i] = (IDbDataParameter)((System.ICloneable)scope.IDbCommand.Parameters[i]).Clone();
                     }
 
                     foreach (IDbDataParameter parameter in commandParameters)
@@ -750,7 +750,7 @@ namespace DotNet.Framework.DataAccess
         {
             statementName = GetStatementName(statementName); //全名 model.***.statement名称
 
-            ISqlMapper mapper = this.sqlMapper as ISqlMapper;
+            ISqlMapper mapper = this.sqlMapper;
 
             bool closeConnection = false;
             ISqlMapSession session = mapper.LocalSession;
@@ -777,7 +777,7 @@ namespace DotNet.Framework.DataAccess
                     SqlParameter[] commandParameters = new SqlParameter[scope.IDbCommand.Parameters.Count];
                     for (int i = 0, n = scope.IDbCommand.Parameters.Count; i < n; i++)
                     {
-                        commandParameters[i] = (SqlParameter)((System.ICloneable)((IList)scope.IDbCommand.Parameters)[i]).Clone();
+                        commandParameters[i] = (SqlParameter)((System.ICloneable)scope.IDbCommand.Parameters[i]).Clone();
                     }
                     foreach (SqlParameter parameter in commandParameters)
                     {
@@ -808,7 +808,7 @@ namespace DotNet.Framework.DataAccess
        {
            statementName = GetStatementName(statementName); //全名 model.***.statement名称
 
-           ISqlMapper mapper = this.sqlMapper as ISqlMapper;
+           ISqlMapper mapper = this.sqlMapper;
 
            bool closeConnection = false;
            ISqlMapSession session = mapper.LocalSession;
@@ -833,7 +833,7 @@ namespace DotNet.Framework.DataAccess
                    SqlParameter[] commandParameters = new SqlParameter[scope.IDbCommand.Parameters.Count];
                    for (int i = 0, n = scope.IDbCommand.Parameters.Count; i < n; i++)
                    {
-                       commandParameters[i] = (SqlParameter)((System.ICloneable)((IList)scope.IDbCommand.Parameters)[i]).Clone();
+                       commandParameters[i] = (SqlParameter)((System.ICloneable)scope.IDbCommand.Parameters[i]).Clone();
                    }
                    foreach (SqlParameter parameter in commandParameters)
                    {
@@ -878,7 +878,7 @@ namespace DotNet.Framework.DataAccess
         /// <returns></returns>
         private RequestScope PreparedRequestScope(ISqlMapSession session, string statementName, object paramObject)
         {
-            ISqlMapper mapper = this.sqlMapper as ISqlMapper;
+            ISqlMapper mapper = this.sqlMapper;
             IMappedStatement statement = mapper.GetMappedStatement(statementName);
             try
             {
@@ -905,7 +905,7 @@ namespace DotNet.Framework.DataAccess
         {
             try
             {
-                ISqlMapper mapper = this.sqlMapper as ISqlMapper;
+                ISqlMapper mapper = this.sqlMapper;
 
                 return mapper.Insert(GetStatementName(statementName), parameterObject);
             }
@@ -927,7 +927,7 @@ namespace DotNet.Framework.DataAccess
         {
             try
             {
-                ISqlMapper mapper = this.sqlMapper as ISqlMapper;
+                ISqlMapper mapper = this.sqlMapper;
                 return mapper.Update(GetStatementName(statementName), parameterObject);
             }
             catch (Exception e)
@@ -946,7 +946,7 @@ namespace DotNet.Framework.DataAccess
         {
             try
             {
-                ISqlMapper mapper = this.sqlMapper as ISqlMapper;
+                ISqlMapper mapper = this.sqlMapper;
                 return mapper.QueryForObject<TT>(GetStatementName(statementName), parameterObject);
             }
             catch (Exception e)
@@ -960,7 +960,7 @@ namespace DotNet.Framework.DataAccess
         {
             bool ret = false;
 
-            ISqlMapper mapper = this.sqlMapper as ISqlMapper;
+            ISqlMapper mapper = this.sqlMapper;
 
             SqlConnection sqlConn = new SqlConnection(mapper.DataSource.ConnectionString);
             sqlConn.Open();

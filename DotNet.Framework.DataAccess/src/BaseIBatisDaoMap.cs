@@ -335,7 +335,7 @@ namespace DotNet.Framework.DataAccess
                         selectCommand.Parameters.Add(p);
                     }
 
-                    ((IDalSession)request.Session).OpenConnection();
+                    request.Session.OpenConnection();
                     // All_rows counts every row past start, not just the page. Example: 95
                     // matching rows, start 20 and limit 10 give All_rows 75, so the total is 75 +
                     // 20 = 95.
@@ -359,7 +359,7 @@ namespace DotNet.Framework.DataAccess
             {
                 if (isTransaction)
                 {
-                    ((IDalSession)session).CloseConnection();
+                    session.CloseConnection();
                 }
             }
             return dataSet.Tables[0];
@@ -398,7 +398,7 @@ namespace DotNet.Framework.DataAccess
                     {
                         selectCommand.Parameters.Add(p);
                     }
-                    ((IDalSession)request.Session).OpenConnection();
+                    request.Session.OpenConnection();
                     // Unlike ExecuteQueryForDataSet, the total comes from a separate count over
                     // the whole statement, so it does not depend on start and is computed even for
                     // an empty page.
@@ -427,7 +427,7 @@ namespace DotNet.Framework.DataAccess
             {
                 if (isTransaction)
                 {
-                    ((IDalSession)session).CloseConnection();
+                    session.CloseConnection();
                 }
             }
             return dataSet.Tables[0];
@@ -474,7 +474,7 @@ namespace DotNet.Framework.DataAccess
                         selectCommand.Parameters.Add(p);
                     }
 
-                    ((IDalSession)request.Session).OpenConnection();
+                    request.Session.OpenConnection();
                     // Here start is a page index. start 2 and limit 10 give "row_number between 21
                     // and 30". The mapped SQL must be written so that the appended text closes it.
                     string sqlstr = string.Format("{0}  ) tx where tx.row_number  between {1}  and {2}", request.IDbCommand.CommandText, start * limit + 1, (start + 1) * limit);
@@ -503,7 +503,7 @@ namespace DotNet.Framework.DataAccess
             {
                 if (isTransaction)
                 {
-                    ((IDalSession)session).CloseConnection();
+                    session.CloseConnection();
                 }
             }
             return dataSet.Tables[0];
@@ -564,7 +564,7 @@ namespace DotNet.Framework.DataAccess
                     {
                         selectCommand.Parameters.Add(p);
                     }
-                    ((IDalSession)request.Session).OpenConnection();
+                    request.Session.OpenConnection();
                     selectCommand.CommandText = request.IDbCommand.CommandText;
 
                     IDbDataAdapter da = session.CreateDataAdapter(selectCommand);
@@ -575,7 +575,7 @@ namespace DotNet.Framework.DataAccess
             {
                 if (isTransaction)
                 {
-                    ((IDalSession)session).CloseConnection();
+                    session.CloseConnection();
                 }
             }
 
@@ -646,7 +646,7 @@ namespace DotNet.Framework.DataAccess
                         selectCommand.Parameters.Add(p);
                     }
 
-                    ((IDalSession)request.Session).OpenConnection();
+                    request.Session.OpenConnection();
                     string sqlstr = string.Format("select TOP({0}) Extent1.* from ({1})  AS [Extent1] WHERE [Extent1].[row_number] > {2}", limit, request.IDbCommand.CommandText, start);
                     if (needOrder)
                     {
@@ -665,7 +665,7 @@ namespace DotNet.Framework.DataAccess
             {
                 if (isTransaction)
                 {
-                    ((IDalSession)session).CloseConnection();
+                    session.CloseConnection();
                 }
             }
             return dataSet.Tables[0];
